@@ -35,7 +35,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 		}
 		private static int _timeout;
 
-		private static SplashForm _splashForm;
+		protected static SplashForm _splashForm;
 		public static System.Windows.Forms.Form FormRef
 		{
 			get { return _splashForm; }

@@ -973,7 +973,8 @@ namespace PelvoRo {
             if (intSize.Width > 1) {
                 while (targetSize.Width < MaxChar) {
                     Line = Line + new string(' ', 1);
-                    targetSize = TextRenderer.MeasureText(Line, f);
+                    // the "." keeps the trailing spaces in the measure (Mono's MeasureText drops them)
+                    targetSize = TextRenderer.MeasureText(Line + ".", f);
                 }
                 if (!isAlone) {
                     Line = par + Line;
@@ -1402,6 +1403,50 @@ namespace PelvoRo {
                 }
             }            
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+        }
+
+        /// <summary>
+        /// a tick box was clicked; its brick carries the PictureBoxGroup that assignCheckbox put in the
+        /// box's Tag, whose Tag is the MTSID the box stands for; an included line is excluded with its
+        /// children, an excluded one is included again with its parents, and the report is run again;
+        /// the host then goes back to the page it showed
+        /// </summary>
+        private void xrcb_PreviewClick(object sender, DevExpress.XtraReports.UI.PreviewMouseEventArgs e) {
+            PictureBoxGroup checkBox = e.Brick.Value as PictureBoxGroup;
+            if (checkBox == null || Preview) {
+                return;
+            }
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
+            bool exclude = !skippedValues.Contains(checkBox.Tag);
+            addRemoveList(checkBox.Tag, exclude);
+            if (exclude) {
+                checkBoxesUnchecked++;
+            }
+            else if (checkBoxesUnchecked > 0) {
+                checkBoxesUnchecked--;
+            }
+            focusedMTID = checkBox.Tag;
+            if (evCheckboxClick != null) {
+                evCheckboxClick(this, new ClickCheckboxEventArgs(!exclude));
+            }
+            eventRunReport(this, null);
+            if (evSetPage != null) {
+                evSetPage(this, null);
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+        }
+
+        /// <summary>
+        /// shows the line the add-line choice is for (focusedMTID): the host brings it into view, marks
+        /// it and redraws the preview
+        /// </summary>
+        private void highLightSnip() {
+            if (evFocusPage != null) {
+                evFocusPage(this, null);
+            }
+            if (refreshPrintControl != null) {
+                refreshPrintControl(this, null);
+            }
         }
 
         private void rtf_Detail_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {

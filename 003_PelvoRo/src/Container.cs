@@ -312,6 +312,18 @@ namespace PelvoRo
 
     }
 
+    /// <summary>
+    /// The FieldNames of the category tree columns the tree operations read from each node: the row
+    /// id, the master and child category ids (ints) and the check state (bool).
+    /// </summary>
+    public class retainColumns
+    {
+        public const string Col_Id = "Col_Id";
+        public const string fldMID = "fldMID";
+        public const string fldCID = "fldCID";
+        public const string fldCheckState = "fldCheckState";
+    }
+
 
 
     public class CNOProcessCategories : DevExpress.XtraTreeList.Nodes.Operations.TreeListOperation
@@ -587,6 +599,10 @@ namespace PelvoRo
         public const string CONST_FORMPRO_TITLE = "FormPro";
         public const string CONST_FORMPRO_TITLE_UPDATE = "Updating FormPro";
         public const string WEBSERVICE_KEY = "YOUR_WEBSERVICE_KEY";
+        /// <summary>
+        /// The registration code a new install saves until a real code is entered: the trial code.
+        /// </summary>
+        public const string CONST_BLANK_REGCODE = LicenseData.trialDefaultCode;
 
         /// <summary>
         /// The general master category uses the key "-1" and the display value "General".
@@ -750,6 +766,19 @@ namespace PelvoRo
         #endregion
         #endregion
 
+    }
+
+    /// <summary>
+    /// The column layouts of a generated document. SetColumnFormat fills the column headers and
+    /// columns from the settings of the chosen layout: Basic, CptCode (CPT codes and cost),
+    /// BasicPlus (cost) or CheckList.
+    /// </summary>
+    public enum ColumnStyles
+    {
+        Basic,
+        CptCode,
+        BasicPlus,
+        CheckList
     }
 
     #endregion

@@ -20,6 +20,11 @@ namespace PelvoRo
     class DataCache
     {
         protected const int AGERANGE_DEFAULT = 1;
+        /// <summary>
+        /// The sync workers of two table groups run at once and share the versions file and the
+        /// overwrite DataSet, so each read-modify-write of them holds this lock.
+        /// </summary>
+        private static readonly object tableVersionsLock = new object();
 
 
         #region Wizard
@@ -1844,12 +1849,15 @@ namespace PelvoRo
 
                 // Create a FileSecurity instance for the file.
 
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) // file ACLs exist on Windows only
+                {
                 FileSecurity fSecurity = File.GetAccessControl(fileName);
 
                 // Access to the new group.
                 fSecurity.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.FullControl, AccessControlType.Allow));
                 // Set the new access settings.
                 File.SetAccessControl(fileName, fSecurity);
+                }
 
                 fs.Write(encryptedData, 0, encryptedData.Length);
             }
@@ -1889,12 +1897,15 @@ namespace PelvoRo
                     string everyone = account.ToString();
 
                     // Create a FileSecurity instance for the file.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) // file ACLs exist on Windows only
+                    {
                     FileSecurity fSecurity = File.GetAccessControl(fileName);
 
                     // Access to the new group.
                     fSecurity.AddAccessRule(new FileSystemAccessRule(everyone, FileSystemRights.FullControl, AccessControlType.Allow));
                     // Set the new access settings.
                     File.SetAccessControl(fileName, fSecurity);
+                    }
 
                     FileAttributes destAtt = File.GetAttributes(fileName);
                     File.SetAttributes(fileName, FileAttributes.Normal);
@@ -3149,6 +3160,8 @@ namespace PelvoRo
         }
         public static void AccessDataVersionOptions(ref DataSet tmpDataSet, string requestedTable, int Action, ref DataSet remoteDS)
         {
+            lock (tableVersionsLock)
+            {
             if (Action == 1)
             {
                 EncryptFile(ConfigurationManager.AppSettings[requestedTable], remoteDS);
@@ -3181,10 +3194,13 @@ namespace PelvoRo
                 saveDataTableVersion_State(requestedTable, 1);
                 saveAndStamp_SyncAndModifiedDate(requestedTable);
             }
+            }
         }
 
         private static void saveDataTableVersion_State(string table, int versionState)
         {
+            lock (tableVersionsLock)
+            {
             DataTable localDataTableVersions = new DataTable(table);
             localDataTableVersions = GetLocalDataTableVersions();
             if (localDataTableVersions.Rows.Count > 0)
@@ -3200,10 +3216,13 @@ namespace PelvoRo
                 tmpDsRecord.Tables.Add(localDataTableVersions);
                 EncryptFile(ConfigurationManager.AppSettings["calsarixDataTableVersions"], tmpDsRecord);
             }
+            }
         }
 
         private static void saveAndStamp_SyncAndModifiedDate(string requestedTable)
         {
+            lock (tableVersionsLock)
+            {
             try
             {
                 Properties.Settings myDefaultSettings = Properties.Settings.Default;
@@ -3237,6 +3256,7 @@ namespace PelvoRo
             catch (Exception ex)
             {
                 MessageBox.Show("Webservice unavailable. Please try again soon. \n\n" + ex.ToString());
+            }
             }
         }
 
@@ -3302,6 +3322,8 @@ namespace PelvoRo
 
         public static DataTable GetLocalDataTableVersions()
         {
+            lock (tableVersionsLock)
+            {
             DataTable dataTable = new DataTable();
 
             if (File.Exists(ConfigurationManager.AppSettings["calsarixDataTableVersions"]))
@@ -3379,6 +3401,7 @@ namespace PelvoRo
                 }
             }
             return dataTable;
+            }
         }
 
         public static bool IsDataVersionTableOverwriting(ref ArrayList tmArrayList, int tableGroupID)

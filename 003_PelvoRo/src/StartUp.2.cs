@@ -177,6 +177,37 @@ namespace PelvoRo
                   this.Close();
                 }
                 /// <summary>
+                /// Checks the typed code through GetServerRegData and shows the new state on this
+                /// window. A refused code leaves the state as it was.
+                /// </summary>
+                private void frmReg_Activate(object sender, EventArgs e)
+                {
+                  int oldState = License.UserState;
+                  GetServerRegData();
+                  if (frmReg.IsActive)
+                  {//registration is valid and still active
+                    setUserActivated();
+                  }
+                  else if (License.UserState != oldState)
+                  {//the code is valid but its licence has expired
+                    setUserExpiredActive();
+                  }
+                }
+                /// <summary>
+                /// A new install (Unknown) starts its trial today and is saved as Unregistered. A
+                /// trial already under way keeps its StartDate and document count.
+                /// </summary>
+                private void frmReg_Trial(object sender, EventArgs e)
+                {
+                  if (License.UserState == (int)EU.C.UserStates.Unknown)
+                  {
+                    License.UserState = (int)EU.C.UserStates.Unregistered;
+                    License.StartDate = DateTime.Today;
+                    DataCache.SaveLocalLicenseData(License.RegCode, License.StartDate, License.UserState, License.NumTrials, Application.ProductVersion);
+                  }
+                  setUserTrial();
+                }
+                /// <summary>
                 /// Copies the cached local licence into License. A missing key throws
                 /// NullReferenceException from ToString, and text that does not parse as an int or
                 /// date throws FormatException. Nothing here catches either.
@@ -417,6 +448,23 @@ namespace PelvoRo
                   initIntroParaData();
                 }
                 /// <summary>
+                /// Loads the eleven legal-standard paragraphs, the RTF user settings IPara1 to
+                /// IPara11, into arIntroParagraph with keys 1 to 11. Each paragraph sets its two key
+                /// words in italics (for example "Likely" and "Unlikely"), and those are its
+                /// replacement words.
+                /// </summary>
+                private void initIntroParaData()
+                {
+                  arIntroParagraph.Clear();
+                  for (int i = 1; i <= 11; i++)
+                  {
+                    string rtf = config["IPara" + i.ToString()].ToString();
+                    // An italic run starts at \i (not \i0), may carry more control words, and ends at \i0.
+                    System.Text.RegularExpressions.MatchCollection italics = System.Text.RegularExpressions.Regex.Matches(rtf, @"\\i(?![a-z0-9])(?:\\[a-z]+-?\d*)*\s?([^\\{}]+?)\s*\\i0");
+                    arIntroParagraph.Add(new IntroParagraphData(i, rtf, italics[0].Groups[1].Value, italics[1].Groups[1].Value));
+                  }
+                }
+                /// <summary>
                 /// The order of the tabs sets the wizard's step order, and _currentTabIndex indexes
                 /// into this list. Calling this again appends a duplicate set unless xtabArray was
                 /// cleared first.
@@ -497,6 +545,51 @@ namespace PelvoRo
                 private void navItemExit_OnLinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
                 {                 
                   Application.Exit();
+                }
+                /// <summary>
+                /// The panel buttons beside the nav bar do what the nav items of the same names do.
+                /// A licence-dependent button passes only while its nav item is visible and
+                /// enabled, so setNavVisibility and setNavEnabled gate both alike.
+                /// </summary>
+                private void pnlHomeBTN_Click(object sender, EventArgs e)
+                {
+                  navItemWelcome_OnLinkClicked(sender, null);
+                }
+                private void pnlCreateFormBTN_Click(object sender, EventArgs e)
+                {
+                  if (navItemDocWizard.Visible && navItemDocWizard.Enabled)
+                    navItemDocWizard_OnLinkClicked(sender, null);
+                }
+                private void pnlResearchRefsBTN_Click(object sender, EventArgs e)
+                {
+                  if (navItemSearchBibs.Visible && navItemSearchBibs.Enabled)
+                    navItemSearchBibs_OnLinkClicked(sender, null);
+                }
+                private void pnlHelpBTN_Click(object sender, EventArgs e)
+                {
+                  wizButtonsAllOff();
+                  xtraTabFormContainer.SelectedTabPage = xtraTabHelpPage;
+                  webBrowser3.Navigate(_htmlFilePath + AssignHelp.USERGUIDE_MAIN_HTML);
+                }
+                private void pnlFeedbackBTN_Click(object sender, EventArgs e)
+                {
+                  if (navItemFeedback.Visible && navItemFeedback.Enabled)
+                    navItemFeedback_OnLinkClicked(sender, null);
+                }
+                private void pnlExitBTN_Click(object sender, EventArgs e)
+                {
+                  navItemExit_OnLinkClicked(sender, null);
+                }
+                /// <summary>
+                /// Opens the page of the clicked help picture in the help tab. The sender is the
+                /// PictureBox, whose Tag is the page and anchor (for example
+                /// "Help_Page_UserGuide.html#search_tips"); AssignHelp passes null event args.
+                /// </summary>
+                private void helpSystem_helpClick_File(object sender, EventArgs e)
+                {
+                  wizButtonsAllOff();
+                  xtraTabFormContainer.SelectedTabPage = xtraTabHelpPage;
+                  webBrowser3.Navigate(_htmlFilePath + ((PictureBox)sender).Tag.ToString());
                 }
                 /// <summary>
                 /// Only the auto-update setting is saved here. Clearing _needsSave afterwards hides
@@ -751,7 +844,10 @@ namespace PelvoRo
                     else
                     {
                         waitingClose = true;
-                        Application.Exit();
+                        // A pass raised by Application.Exit itself must not call it again (Mono
+                        // does not guard against that and loops).
+                        if (e.CloseReason != CloseReason.ApplicationExitCall)
+                          Application.Exit();
                     }
                   }//user wants to destroy this litle party.
                 }
@@ -761,6 +857,15 @@ namespace PelvoRo
 
                 #region Navigation button enabled/disabled
 
+                /// <summary>
+                /// Hides and disables the licence-dependent navigation until VerifyLicenseState sets
+                /// it for the user's state.
+                /// </summary>
+                private void turnAllNavItemsOff()
+                {
+                  setNavEnabled(false, false, false, false, false, false);
+                  setNavVisibility(false, false, false, false, false, false);
+                }
 
                 #endregion
 

@@ -493,9 +493,9 @@ namespace PelvoRo
             turnAllNavItemsOff();
             setTabArray();
 
-            // The folder is turned into a file URI by prefixing the startup path. Pages are loaded
-            // by adding a file name after the trailing backslash.
-            _htmlFilePath = "file:///" + Application.StartupPath + @"\HTML_DOCS\";
+            // The folder is turned into a file URI (forward slashes on every platform). Pages are
+            // loaded by adding a file name after the trailing slash.
+            _htmlFilePath = new Uri(System.IO.Path.Combine(Application.StartupPath, "HTML_DOCS") + System.IO.Path.DirectorySeparatorChar).AbsoluteUri;
 
             chkeAutoUpdate.Checked = config.AutoUpdate;
 

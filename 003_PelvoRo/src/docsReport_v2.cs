@@ -622,7 +622,8 @@ namespace PelvoRo
                 while (sizeChar.Width < MaxChar)
                 {
                     Line += new string(' ', 1);
-                    sizeChar = TextRenderer.MeasureText(Line, fnt);
+                    // The "." keeps the trailing spaces in the measure (Mono's MeasureText drops them).
+                    sizeChar = TextRenderer.MeasureText(Line + ".", fnt);
                 }
 
                 if (!isAlone)
@@ -1029,6 +1030,42 @@ namespace PelvoRo
 
 
             Cursor.Current = Cursors.Default;
+        }
+        /// <summary>
+        /// A tick box was clicked. Its brick carries the PictureBoxGroup that assignCheckbox put in
+        /// the box's Tag, whose Tag is the MTSID the box stands for. An included snippet is excluded
+        /// with its children, an excluded one is included again with its parents, and the report is
+        /// run again. The host then goes back to the page it showed.
+        /// </summary>
+        private void xrcb_PreviewClick(object sender, PreviewMouseEventArgs e)
+        {
+            PictureBoxGroup checkBox = e.Brick.Value as PictureBoxGroup;
+            if (checkBox == null || Preview) return;
+
+            Cursor.Current = Cursors.WaitCursor;
+            bool exclude = !skippedValues.Contains(checkBox.Tag);
+            this.addRemoveList(checkBox.Tag, exclude);
+            if (exclude) this.checkBoxesUnchecked++;
+            else if (this.checkBoxesUnchecked > 0) this.checkBoxesUnchecked--;
+
+            this.focusedMTID = checkBox.Tag;
+            if (this.evCheckboxClick != null)
+                this.evCheckboxClick.Invoke(this, new ClickCheckboxEventArgs(!exclude));
+            eventRunReport.Invoke(this, null);
+            if (this.evSetPage != null)
+                this.evSetPage.Invoke(this, null);
+            Cursor.Current = Cursors.Default;
+        }
+        /// <summary>
+        /// Shows the snippet the add-line choice is for (focusedMTID): the host brings it into view,
+        /// marks it and redraws the preview.
+        /// </summary>
+        private void highLightSnip()
+        {
+            if (this.evFocusPage != null)
+                this.evFocusPage.Invoke(this, null);
+            if (this.refreshPrintControl != null)
+                this.refreshPrintControl.Invoke(this, null);
         }
         private void rtf_Detail_BeforePrint(object sender, PrintEventArgs e)
         {

@@ -9,9 +9,9 @@ namespace TALDANEX.TALDANEXClient.UIHelper
     public class FailureInfo
     {
         /// <summary>
-        /// Port marks a port-related alert; None means no specific alert.
+        /// Port (also named connectionFailure) marks a service that could not be reached; None means no specific alert.
         /// </summary>
-        public enum AlertType { Port, None}
+        public enum AlertType { Port, None, connectionFailure = Port}
         private string _message;
         private AlertType _alert;
         private WebException _webServiceException;
