@@ -368,8 +368,9 @@ namespace PelvoRo
                   this.gbWelcomeReg.Text = "Licensed To:  Unregistered Trial";
                   this.lblWelcomeRegTitle.Text = "FormPro Trial";
                   this.lblWelcomeReg.Text = "Thank you for trying FormPro.";
-                  // _timesRun is shown as the count of generated forms. The trial limit itself is
-                  // enforced through License.NumTrials.
+                  // _timesRun is shown as the count of generated forms: the trial's document count,
+                  // License.NumTrials, which also enforces the limit.
+                  _timesRun = License.NumTrials.ToString();
                   this.lblWelcomeReg.Text += "  You have generated " + _timesRun + "/5 forms.  After you generate five forms, the trial will expire.";
                   
                   
