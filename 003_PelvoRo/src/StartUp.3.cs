@@ -287,7 +287,6 @@ namespace PelvoRo
                 {
                   node.ImageIndex = tlUnSelectedImage;
                   node.SelectImageIndex = tlUnSelectedImage;
-                  node[retainColumns.fldCheckState] = false;
                 }
 
                 /// <summary>
@@ -308,15 +307,6 @@ namespace PelvoRo
                     CNOSetParentSelection parentSel = new CNOSetParentSelection((int)node[retainColumns.fldMID], tlSelectedImage);
                     tl.NodesIterator.DoOperation(parentSel);
                     tl.NodesIterator.DoOperation(new CNOSetParentSwitch(node.ParentNode.Id, parentSel.IsAtleastOneSelected ? tlSelectedImage : tlUnSelectedImage));
-                  }
-                  setTreeCheckStates(tl.Nodes);
-                }
-                private void setTreeCheckStates(TreeListNodes nodes)
-                {
-                  foreach (TreeListNode node in nodes)
-                  {
-                    node[retainColumns.fldCheckState] = node.ImageIndex == tlSelectedImage;
-                    setTreeCheckStates(node.Nodes);
                   }
                 }
 

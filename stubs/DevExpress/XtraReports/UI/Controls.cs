@@ -252,10 +252,7 @@ namespace DevExpress.XtraReports.UI
         public PrintOnPages PrintOn { get; set; }
     }
 
-    public class PageFooterBand : Band
-    {
-        public PrintOnPages PrintOn { get; set; }
-    }
+    public class PageFooterBand : Band { }
 
     public class ReportHeaderBand : Band { }
 
