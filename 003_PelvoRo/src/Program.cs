@@ -26,6 +26,9 @@ namespace PelvoRo
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Mono posts every BackgroundWorker completion to one control, made on the thread that
+            // builds the first control: it must be this thread, whose loop outlives the splash's.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             SplashForm.Showasyncsplash(0, .05, 35);
             for (int i = 0; i < 200 && (SplashForm.FormRef == null || !SplashForm.FormRef.Visible); i++)
                 System.Threading.Thread.Sleep(25);

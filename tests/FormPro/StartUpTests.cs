@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -300,6 +301,84 @@ namespace Tests.FormPro
                     Assert.Contains("name=\"" + parts[1] + "\"", File.ReadAllText(Path.Combine(pages, parts[0])));
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Starts FormPro as FormPro.exe does: Program.Main on the process's first thread, in an app
+    /// domain of its own so that Windows Forms starts there afresh, as in a new process.
+    /// </summary>
+    public class ProgramTests
+    {
+        public class MainRun : MarshalByRefObject
+        {
+            /// <summary>
+            /// Runs Main on a new install and clicks Cancel on the registration dialog once the
+            /// start-up sync workers are done (or after 30 s); true when Main returned within the
+            /// time (else the thread is aborted out of it).
+            /// </summary>
+            public bool Ends(int seconds)
+            {
+                Environment.CurrentDirectory = FormProRun.Folder;
+                Thread main = Thread.CurrentThread;
+                Stopwatch watch = Stopwatch.StartNew();
+                try
+                {
+                    using (new System.Threading.Timer(delegate { main.Abort(); }, null, seconds * 1000, Timeout.Infinite))
+                    using (new Dialogs(reg => CancelOnceSynced(reg, watch), news => { }))
+                        typeof(StartUp).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+                    return true;
+                }
+                catch (Exception) when ((main.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
+                {
+                    Thread.ResetAbort();
+                    return false;
+                }
+            }
+
+            private static void CancelOnceSynced(frmRegistration reg, Stopwatch watch)
+            {
+                StartUp form = Application.OpenForms.OfType<StartUp>().First();
+                System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer();
+                wait.Interval = 100;
+                wait.Tick += delegate
+                {
+                    if (watch.Elapsed.TotalSeconds < 30 && (FormProRun.Field<BackgroundWorker>(form, "bw_Bibs").IsBusy || FormProRun.Field<BackgroundWorker>(form, "bw_Docs").IsBusy))
+                        return;
+                    wait.Dispose();
+                    Click(FormProRun.Field<Button>(reg, "btnCancel"));
+                };
+                wait.Start();
+            }
+
+            /// <summary>
+            /// A click as the mouse makes it: messages the dialog's own loop takes and dispatches.
+            /// (Mono runs timer ticks and BeginInvoke calls inside the loop's wait for a message, so
+            /// the quit message of an exit they cause would end the dialog's loop, not the main one.)
+            /// </summary>
+            private static void Click(Button button)
+            {
+                Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+                Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                MethodInfo post = xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public,
+                    null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+                IntPtr at = (IntPtr)((5 << 16) | 5);
+                post.Invoke(null, new object[] { button.Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, at });
+                post.Invoke(null, new object[] { button.Handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, at });
+            }
+        }
+
+        /// <summary>
+        /// A new install syncs its tables at the start; once the sync workers' completion has
+        /// reached the main window's thread, Cancel on the registration dialog ends the program.
+        /// </summary>
+        [Fact]
+        public void CancelOnANewInstallEndsTheProgramOnceTheStartUpSyncIsDone()
+        {
+            FormProRun.UseFolder(true);
+            AppDomain domain = AppDomain.CreateDomain("FormPro.exe", null, AppDomain.CurrentDomain.SetupInformation);
+            MainRun run = (MainRun)domain.CreateInstanceAndUnwrap(typeof(MainRun).Assembly.FullName, typeof(MainRun).FullName);
+            Assert.True(run.Ends(60));
         }
     }
 }
