@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Windows.Forms;
@@ -387,8 +388,10 @@ namespace PelvoRo {
             dsDocs1.Clear();
             #region Sort DataTable into Collections
             // Rows are walked in Location order because every branch decides from the previous row
-            // (prevPosition, prev_MTSID_ParentID); changing the order changes the grouping.
-            foreach (DataRow Row in DT.Select(string.Empty, "Location ASC")) {
+            // (prevPosition, prev_MTSID_ParentID); changing the order changes the grouping. Rows of
+            // equal Location keep their order in DT, where an added line stands before the line it
+            // was added at (Select would sort them by age).
+            foreach (DataRow Row in DT.Rows.Cast<DataRow>().OrderBy(dr => (int)dr["Location"])) {
                 // Skipped (unchecked) snippets and hidden ones produce no rows at all, so their
                 // children do not inherit them as headers either.
                 if (!SkipThisSnippet((int)Row["MasterDocTSID"]) && !(bool)Row["IsHiddenFromCheckList"]) {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -75,8 +76,9 @@ namespace PelvoRo
             // as its order id. Group header, column header and snippet rows all draw from this one
             // counter, so ids never collide. The GH_L1 to GH_L6 and ColHeaderID values stored on
             // snippet rows are these order ids, and the BeforePrint handlers use them to look rows
-            // up again with Rows.Find.
-            foreach (DataRow r in DT.Select(string.Empty, "Location ASC"))
+            // up again with Rows.Find. Rows of equal Location keep their order in DT, where an
+            // added line stands before the line it was added at (Select would sort them by age).
+            foreach (DataRow r in DT.Rows.Cast<DataRow>().OrderBy(dr => (int)dr["Location"]))
             {
                 // Snippets whose MasterDocTSID is in skippedValues are left out, along with
                 // everything they would have opened. A skipped group header therefore produces no

@@ -112,7 +112,7 @@ namespace Tests.FormPro
         }
 
         [Fact]
-        public void ACustomLineAddedAtAnEditableLineComesRightAfterIt()
+        public void ACustomLineAddedAtAnEditableLineComesRightBeforeIt()
         {
             Brick line = Bricks().First(b => b.Value is int && (int)b.Value == Id("Physical therapy"));
             docsReport_v2 report = FormProRun.Field<docsReport_v2>(view, "docReport");
@@ -136,7 +136,7 @@ namespace Tests.FormPro
 
             List<Brick> lines = Bricks().Where(b => b.Value is int).ToList();
             int clicked = lines.FindIndex(b => (int)b.Value == Id("Physical therapy"));
-            Assert.Contains("Hydrotherapy, weekly", lines[clicked + 1].Rtf);
+            Assert.Contains("Hydrotherapy, weekly", lines[clicked - 1].Rtf);
         }
 
         [Fact]
