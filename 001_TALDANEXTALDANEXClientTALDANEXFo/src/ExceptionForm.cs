@@ -69,6 +69,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             if (_logFilePath != "")
             {
                 uploadLogFile.Visible = true;
+                enableLogging.Visible = true;
                 // dataStore must exist before these lines. Setting Checked raises the
                 // CheckedChanged handlers, and they write the value back to dataStore.
                 uploadLogFile.Checked = dataStore.UploadLogFile;
@@ -158,6 +159,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             if (_logFilePath != "")
             {
                 uploadLogFile.Visible = true;
+                enableLogging.Visible = true;
                 uploadLogFile.Checked = dataStore.UploadLogFile;
                 enableLogging.Checked = dataStore.EnableLogging;
             }
@@ -347,6 +349,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 
 			Graphics statusGraphics = this.CreateGraphics();
 			SizeF s = statusGraphics.MeasureString(statusText.Text, statusText.Font, 300);
+			statusGraphics.Dispose();
 			statusText.Width=350;
 			statusText.Height= Convert.ToInt32(s.Height);
 			// The Y position follows the measured text height. For example, a height of 60 gives Y
@@ -484,7 +487,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                             {
                                 MarshallThisFunc _ProgressMeterPerformStep = new MarshallThisFunc(ProgressMeterPerformStep);
                                 this.Invoke(_ProgressMeterPerformStep);
-                                string progMessage = Convert.ToString(fstream.Length - fstream.Position) + " Bytes of " + fstream.Length.ToString() + " Bytes";
+                                string progMessage = Convert.ToString(fstream.Length - position) + " Bytes of " + fstream.Length.ToString() + " Bytes";
                                 MarshallThisFuncString _UpdateProgressLabel = new MarshallThisFuncString(UpdateProgressLabel);
                                 this.Invoke(_UpdateProgressLabel, new Object[] { progMessage });
                             }
@@ -576,6 +579,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             statusText.Text = message;
             Graphics statusGraphics = this.CreateGraphics();
             SizeF s = statusGraphics.MeasureString(statusText.Text, statusText.Font, 300);
+            statusGraphics.Dispose();
             statusText.Width = 350;
             statusText.Height = Convert.ToInt32(s.Height);
             // The text is centred vertically within the form's outer height.
@@ -608,6 +612,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             statusText.Text = failureInfo.Message;
             Graphics statusGraphics = this.CreateGraphics();
             SizeF s = statusGraphics.MeasureString(statusText.Text, statusText.Font, 300);
+            statusGraphics.Dispose();
             statusText.Width = 350;
             // This adds 50 pixels to the measured text height, which the completed state does not.
             statusText.Height = Convert.ToInt32(s.Height) + 50;

@@ -11,7 +11,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 		private System.ComponentModel.Container components = null;
 		private System.Windows.Forms.Timer timer;
 		private System.Windows.Forms.Timer fadetimer;
-		private static double _fade;
+		private double _fade;
+		private static double _fadeStep;
 		private static int _fadetimerinterval;
 
 		#region Properties
@@ -55,6 +56,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 			}
 
 			fadetimer = new System.Windows.Forms.Timer();
+			_fade = _fadeStep;
 			fadetimer.Interval = _fadetimerinterval;
 			fadetimer.Tick += new EventHandler(fadeTimerHandler);
 			fadetimer.Start();
@@ -77,7 +79,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 			// These statics are read by the constructor on the splash thread, so they must be set
 			// before it starts.
 			_timeout = timeout;
-			_fade = fade;
+			_fadeStep = fade;
 			_fadetimerinterval = fadertimerinterval;
 			if (_splashForm == null)
 			{
@@ -87,6 +89,10 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 				_splashthread.IsBackground = true;
 				_splashthread.SetApartmentState(System.Threading.ApartmentState.STA);
 				_splashthread.Start();
+				// The form is made on the splash thread. Waiting for its window lets ShowDialogBox and
+				// closeAsyncSplash reach it as soon as this returns.
+				while (_splashForm == null || !_splashForm.IsHandleCreated)
+					System.Threading.Thread.Sleep(10);
 			}
 		}
 
@@ -126,9 +132,9 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 		{
 			if (!_showDialogBox)
 			{ 
-				if (_splashForm != null && !_splashForm.IsDisposed && _fade > 0)
+				if (_splashForm != null && !_splashForm.IsDisposed && _splashForm._fade > 0)
 				{
-					_fade = - _fade;					// Use the fade interval to close...
+					_splashForm._fade = - _splashForm._fade;					// Use the fade interval to close...
 				}
 
 				_splashthread = null;
@@ -161,6 +167,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
 			LinearGradientBrush brush = new LinearGradientBrush(rectf, Color.FromArgb(6, 70, 168), Color.FromArgb(103, 141, 200),
 				LinearGradientMode.ForwardDiagonal);
 			grfx.DrawString(text, font, brush, pointf);
+			brush.Dispose();
 			font.Dispose();
 		}
 

@@ -66,10 +66,12 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                     ProgressMeterInit((int)_fs.Length, _byteCount);
                     CallSubmitLogFileWebService();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Logger.Log("SubmitLogFile : SubmitLogFile : Exception - " + ex.Message);
+
                     FailureInfo failure = new FailureInfo();
-                    failure.Message = "Sorry, the specified file does not exist.";
+                    failure.Message = "Sorry, the specified file " + _logfile + " could not be read: " + ex.Message;
 
                     SetSubmitLogFileProcessingFailed(failure);
                 }
@@ -152,7 +154,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         private void SetSubmitLogFileProcessingComplete(string message, int logID)
         {
             progressBar1.PerformStep();
-            statusText.Text = Convert.ToString(_fs.Length - _fs.Position) + " Bytes of " + _fs.Length + " Bytes";
+            statusText.Text = Convert.ToString(_fs.Length - _fsPosition) + " Bytes of " + _fs.Length + " Bytes";
 
             // Keep only the first ID, so all pieces go to the same log.
             if (_logID == 0)
@@ -190,6 +192,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             // Grow the label to the height of the wrapped message so longer errors are not cut
             // off.
             SizeF size = g.MeasureString(displayText.Text, displayText.Font, displayText.Width);
+            g.Dispose();
             displayText.Height = (int)size.Height;
             
             progressBar1.Visible = false;
@@ -230,6 +233,10 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             // Once the form is closing, late results from the server are dropped instead of being
             // sent to a closed form.
             _formDisposed = true;
+            if (_fs != null)
+            {
+                _fs.Close();
+            }
         }
 
         #endregion Marshalling

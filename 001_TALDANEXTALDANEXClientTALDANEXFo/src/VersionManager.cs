@@ -13,7 +13,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         private System.ComponentModel.Container components;
         private Timer timer; 
         private Timer fadetimer;
-        private static double _fade;             
+        private double _fade;
+        private static double _fadeStep;
         private static int _fadetimerinterval;
         private static string statusText;
         private static int statusVersion;
@@ -60,6 +61,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                     this.timer.Tick += new EventHandler(this.closeversionManager);
                 }
                 this.fadetimer = new Timer();
+                this._fade = _fadeStep;
                 this.fadetimer.Interval = _fadetimerinterval;
                 this.fadetimer.Tick += new EventHandler(this.fadeTimerHandler);
                 this.fadetimer.Start();
@@ -136,7 +138,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
             // These values are stored before the thread starts because the constructor reads
             // _timeout and _fadetimerinterval.
             _timeout = timeout;
-            _fade = fade;
+            _fadeStep = fade;
             _fadetimerinterval = fadertimerinterval;
             // Only one splash thread is started while a form reference is held.
             if (_VersionManager == null)
@@ -147,6 +149,10 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                 // process alive.
                 _versionManagerthread.SetApartmentState(ApartmentState.STA);
                 _versionManagerthread.Start();
+                // The form is made on the splash thread. Waiting for its window lets ShowDialogBox
+                // and closeAsyncversionManager reach it as soon as this returns.
+                while (_VersionManager == null || !_VersionManager.IsHandleCreated)
+                    System.Threading.Thread.Sleep(10);
             }
         }
 
@@ -182,9 +188,9 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             if (!_showDialogBox)
             {
-                if (_VersionManager != null && !_VersionManager.IsDisposed && _fade > 0)
+                if (_VersionManager != null && !_VersionManager.IsDisposed && _VersionManager._fade > 0)
                 {
-                    _fade = -_fade;
+                    _VersionManager._fade = -_VersionManager._fade;
                 }
                 _versionManagerthread = null;
                 _VersionManager = null;
@@ -226,6 +232,7 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                     System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
                     
             grfx.DrawString(text, fontTahoma7Bold, brushDarkBlue, point);
+            brushDarkBlue.Dispose();
             fontTahoma7Bold.Dispose();
         }
 

@@ -772,7 +772,7 @@ namespace PelvoRo {
                 while (drCurr.Length > 0) {
                     int tempID = (int)drCurr[0]["MasterDocTSID"];
                     addToAddRemove(tempID, addOrRemove);
-                    manageCustomSnipsAndCols((int)drCurr[0]["Position"], addOrRemove);
+                    manageCustomSnipsAndCols(tempID, addOrRemove);
                     strFind = "MasterDocTSID = " + tempID;
                     drCurr = DT.Select(strFind);
                     // Moves one level up. The loop ends when a row's Position (1 for top level)
@@ -951,9 +951,10 @@ namespace PelvoRo {
         /// <param name="Line3">Line as typed in by the user</param>
         private string parseCustomSnip(string templateSnip, string Line1, string Line2, string Line3, int MaxChar) {
             string finString = string.Empty;
-            Line1 = strToChar(Line1, true, MaxChar);
-            Line2 = strToChar(Line2, false, MaxChar);
-            Line3 = strToChar(Line3, false, MaxChar);
+            // backslashes and braces are escaped, so the lines print as typed
+            Line1 = strToChar(Line1.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), true, MaxChar);
+            Line2 = strToChar(Line2.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
+            Line3 = strToChar(Line3.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
             finString = Line1 + Line2 + Line3;
             // Every "[%addcustom%]" tag in the template is replaced by the three padded lines.
             templateSnip = templateSnip.Replace("[%addcustom%]", finString); // replace the tag with the new line
@@ -983,6 +984,7 @@ namespace PelvoRo {
                     Line = par + Line;
                 }
             }
+            f.Dispose();
             return Line;
         }
 
@@ -1632,6 +1634,7 @@ namespace PelvoRo {
             frmCS.AddSnipClick += new System.EventHandler(this.frmCS_AddSnipClick);
             // Opened as a modal dialog, so the add handler runs before this call returns.
             frmCS.ShowDialog();
+            frmCS.Dispose();
         }
         #endregion
         #endregion

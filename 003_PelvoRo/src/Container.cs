@@ -259,8 +259,9 @@ namespace PelvoRo
             }
 
 
-            // The loop skips the target itself, so the state set just above is kept.
-            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode childNode in node.ParentNode.Nodes)
+            // The loop skips the target itself, so the state set just above is kept. A top-level
+            // node's siblings are the tree's root nodes.
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode childNode in (node.ParentNode != null ? node.ParentNode.Nodes : node.TreeList.Nodes))
             {
                 if (childNode.Id != node.Id)
                 {

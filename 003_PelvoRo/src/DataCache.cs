@@ -747,6 +747,7 @@ namespace PelvoRo
                         DataRow dataRow = dt.NewRow();
 
                         dataRow["ChildDocID"] = int.Parse(nvcUndupedChildDocIDs.Get(b));
+                        dataRow["mDocID"] = mDocID;
 
                         dataRow["LayoutOrder"] = int.Parse(iteratorLO.Current.Value);
 
@@ -799,7 +800,7 @@ namespace PelvoRo
             {
                 DataRow dataRow2 = dtOrdered.NewRow();
                 dataRow2["MasterDocTSID"] = drOosBD[l]["MasterDocTSID"];
-                dataRow2["mDocID"] = mDocID;
+                dataRow2["mDocID"] = drOosBD[l]["mDocID"];
                 dataRow2["ChildDocID"] = drOosBD[l]["ChildDocID"];
 
                 dataRow2["LayoutOrder"] = drOosBD[l]["LayoutOrder"];
@@ -960,8 +961,8 @@ namespace PelvoRo
 
                     List<string> myKeywords = null;
 
-                    if ((strSearch.StartsWith("'") && strSearch.EndsWith("'")) ||
-                        (strSearch.StartsWith("\"") && strSearch.EndsWith("\"")))
+                    if (strSearch.Length > 1 && ((strSearch.StartsWith("'") && strSearch.EndsWith("'")) ||
+                        (strSearch.StartsWith("\"") && strSearch.EndsWith("\""))))
                     {
                         strSearch = strSearch.Remove(0, 1);
                         strSearch = strSearch.Remove(strSearch.Length - 1, 1);
@@ -1342,7 +1343,7 @@ namespace PelvoRo
 
             dataTable.PrimaryKey = dcPK;
 
-            if (File.Exists(ConfigurationManager.AppSettings["calsarixBibliographyChildCategories"]))
+            if (File.Exists(ConfigurationManager.AppSettings["calsarixBibliography"]))
             {
                 XPathDocument docBib = DecryptFile(ConfigurationManager.AppSettings["calsarixBibliography"]);
                 XPathNavigator navBib = docBib.CreateNavigator();
@@ -2684,7 +2685,7 @@ namespace PelvoRo
             dsTable.WriteXml(xmlMS);
             //use saved checksum instead of what is being passed into the function
             byte[] pass = Convert.FromBase64String(dsTable.ExtendedProperties["Checksum"].ToString());
-            byte[] hashCode2 = new MD5CryptoServiceProvider().ComputeHash(xmlMS);
+            byte[] hashCode2 = new MD5CryptoServiceProvider().ComputeHash(xmlMS.ToArray());
 
             bool success = false;
             if (pass.Length == hashCode2.Length)
@@ -3417,7 +3418,7 @@ namespace PelvoRo
             {
                 foreach (string s in tmpArrayGroup)
                 {
-                    if ((int)localRow["versionState"] == 2)
+                    if (localRow["tableName"].ToString() == s && (int)localRow["versionState"] == 2)
                     {
                         versionTableOverwriting = true;
                         break;

@@ -721,8 +721,10 @@ namespace PelvoRo
         static bool waitingClose = false;
         private void bw_Docs_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Set on every completion, including when DoWork threw. e.Error is not examined here.
+            // Set on every completion, including when DoWork threw; that error is shown.
             bgWorkerDone = true;             // set done event
+            if (e.Error != null)
+                MessageBox.Show("There was a problem updating the FormPro local database.\n\n" + e.Error.Message, "Notice");
             // When a close was put off to wait for a worker, the closing handler is run again
             // here. It is given CloseReason.None and Cancel set to false.
             if (waitingClose)
@@ -742,6 +744,8 @@ namespace PelvoRo
         private void bw_Bibs_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bgWorkerDone = true;             // set done event
+            if (e.Error != null)
+                MessageBox.Show("There was a problem updating the FormPro local database.\n\n" + e.Error.Message, "Notice");
             if (waitingClose)
             {
                 FormClosingEventArgs fcea = new FormClosingEventArgs(CloseReason.None, false);
@@ -760,6 +764,8 @@ namespace PelvoRo
         private void bw_Common_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             bgWorkerDone = true;             // set done event
+            if (e.Error != null)
+                MessageBox.Show("There was a problem updating the FormPro local database.\n\n" + e.Error.Message, "Notice");
             if (waitingClose)
             {
                 FormClosingEventArgs fcea = new FormClosingEventArgs(CloseReason.None, false);

@@ -376,7 +376,7 @@ namespace PelvoRo
                     this.addToAddRemove(currMTSID, addOrRemove);
                     // The parent's column headers are re-included with it. Otherwise they would
                     // stay hidden above the snippets they head.
-                    this.manageCustomSnipsAndCols((int)drRows[0]["Position"], addOrRemove);
+                    this.manageCustomSnipsAndCols(currMTSID, addOrRemove);
 
 
                     format = "MasterDocTSID = " + currMTSID;
@@ -599,9 +599,10 @@ namespace PelvoRo
         private string parseCustomSnip(string templateSnip, string Line1, string Line2, string Line3, int MaxChar)
         {
             string replaceStr = string.Empty;
-            Line1 = this.strToChar(Line1, true, MaxChar);
-            Line2 = this.strToChar(Line2, false, MaxChar);
-            Line3 = this.strToChar(Line3, false, MaxChar);
+            // Backslashes and braces are escaped, so the lines print as typed.
+            Line1 = this.strToChar(Line1.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), true, MaxChar);
+            Line2 = this.strToChar(Line2.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
+            Line3 = this.strToChar(Line3.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
             replaceStr = Line1 + Line2 + Line3;
             templateSnip = templateSnip.Replace("[%addcustom%]", replaceStr);
             return templateSnip;
@@ -631,6 +632,7 @@ namespace PelvoRo
                 if (!isAlone)
                     Line = PARAGRAPH + Line;
             }
+            fnt.Dispose();
             return Line;
         }
         /// <summary>
@@ -1240,6 +1242,7 @@ namespace PelvoRo
             this.frmCS.maxCharCt = this.MaxCharCount;
             this.frmCS.AddSnipClick += new EventHandler(frmCS_AddSnipClick);
             this.frmCS.ShowDialog();
+            this.frmCS.Dispose();
         }
         #endregion
 

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.XPath;
@@ -28,7 +29,7 @@ namespace Tests.FormPro
         private readonly TableUpdateManager tManage = new TableUpdateManager();
 
         /// <summary>The stand-in's data set, as the service host laid it out next to the site.</summary>
-        private static readonly string SiteData = Path.GetFullPath(Path.Combine(
+        internal static readonly string SiteData = Path.GetFullPath(Path.Combine(
             Path.GetDirectoryName(typeof(DataCacheSyncTests).Assembly.Location), "..", "ServiceHost", "site-8731", "App_Data"));
 
         public DataCacheSyncTests()
@@ -167,6 +168,27 @@ namespace Tests.FormPro
             Assert.False(DataCache.ValidateAndPullServerRegData(CommonData.CONST_BLANK_REGCODE));
             Assert.False(File.Exists(CacheFile("calsarixLServerData")));
             Assert.Empty(DataCache.GetServerLicenseHash());
+        }
+
+        /// <summary>
+        /// A table sent with its checksum (the MD5 of its XML, in the extended property
+        /// "Checksum") is saved when the two agree, and refused when they do not.
+        /// </summary>
+        [Fact]
+        public void EncryptFile_ATableWithItsChecksumIsSaved_AMismatchIsRefused()
+        {
+            DataSet table = new DataSet();
+            table.Tables.Add("results").Columns.Add("ID");
+            table.Tables[0].Rows.Add("1");
+            MemoryStream xml = new MemoryStream();
+            table.WriteXml(xml);
+            table.ExtendedProperties["Checksum"] = Convert.ToBase64String(MD5.Create().ComputeHash(xml.ToArray()));
+
+            DataCache.EncryptFile(CacheFile("calsarixNews"), table);
+            Assert.Equal("1", DataCache.DecryptFile(CacheFile("calsarixNews")).CreateNavigator().SelectSingleNode("//ID").Value);
+
+            table.Tables[0].Rows.Add("2");
+            Assert.Throws<Exception>(() => DataCache.EncryptFile(CacheFile("calsarixNews"), table));
         }
 
         /// <summary>

@@ -111,6 +111,26 @@ namespace Tests.FormPro
             Assert.Equal(before, Printed());
         }
 
+        /// <summary>
+        /// Leaving out both lines of "Therapies" leaves out the group with its column header and
+        /// its parent; bringing one line back brings them back too.
+        /// </summary>
+        [Fact]
+        public void LeavingOutEveryLineOfAGroupHidesItsColumnHeader_BringingOneBackShowsItAgain()
+        {
+            List<int> before = Printed();
+            docsReport_v2 report = FormProRun.Field<docsReport_v2>(view, "docReport");
+            report.addRemoveList(Id("Physical therapy"), true);
+            report.addRemoveList(Id("Occupational therapy"), true);
+            view.runReport();
+            int[] gone = { Id("Routine Care"), Id("Therapies"), Id("Therapy columns"), Id("Physical therapy"), Id("Occupational therapy") };
+            Assert.Equal(before.Except(gone), Printed());
+
+            report.addRemoveList(Id("Physical therapy"), false);
+            view.runReport();
+            Assert.Equal(before.Where(id => id != Id("Occupational therapy")), Printed());
+        }
+
         [Fact]
         public void ACustomLineAddedAtAnEditableLineComesRightBeforeIt()
         {

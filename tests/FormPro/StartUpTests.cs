@@ -142,6 +142,7 @@ namespace Tests.FormPro
     internal sealed class Dialogs : IDisposable
     {
         internal readonly List<string> Seen = new List<string>();
+        internal readonly List<string> Messages = new List<string>();
         private readonly List<Form> handled = new List<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         private readonly Action<frmRegistration> register;
@@ -169,6 +170,7 @@ namespace Tests.FormPro
                     foreach (Control control in form.Controls)
                         asks |= control is Button && control.Text == "No";
                     form.BeginInvoke((MethodInvoker)delegate { dialog.DialogResult = asks ? DialogResult.No : DialogResult.OK; });
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                 }
                 else if (form is frmRegistration)
                     form.BeginInvoke((MethodInvoker)delegate { register((frmRegistration)dialog); });
@@ -226,6 +228,31 @@ namespace Tests.FormPro
                 foreach (string[] group in new[] { groups.ARRAY_TBL_UPDATE_DATAREF, groups.ARRAY_TBL_UPDATE_COMMON, groups.ARRAY_TBL_UPDATE_BIBS, groups.ARRAY_TBL_UPDATE_DOCS })
                     foreach (string table in group)
                         Assert.True(File.Exists(FormProRun.DataFile(table)), table);
+            }
+        }
+
+        /// <summary>
+        /// A table the service fails to send stops the bibliography group's sync worker on a new
+        /// install; its error is shown, not taken for a finished sync.
+        /// </summary>
+        [Fact]
+        public void ASyncWorkerThatFailsShowsItsError()
+        {
+            FormProRun.UseFolder(true);
+            string table = Path.Combine(DataCacheSyncTests.SiteData, "calsarixBibliographyTypes.xml");
+            File.Move(table, table + ".away");
+            try
+            {
+                using (Dialogs dialogs = new Dialogs(reg => reg.DialogResult = DialogResult.Cancel, news => { }))
+                using (StartUp form = FormProRun.Start())
+                {
+                    Pump.Until(() => dialogs.Messages.Any(m => m.StartsWith("There was a problem updating the FormPro local database.")), 180);
+                    Assert.False(File.Exists(FormProRun.DataFile("calsarixBibliographyTypes")));
+                }
+            }
+            finally
+            {
+                File.Move(table + ".away", table);
             }
         }
 

@@ -105,6 +105,21 @@ namespace Tests.Forms
         }
 
         [Fact]
+        public void SplashAndVersionManagerCloseWhenClosedRightAfterShowing()
+        {
+            SplashForm.Showasyncsplash(0, 0.05, 50);
+            Form splash = SplashForm.FormRef;
+            Assert.NotNull(splash);
+            SplashForm.closeAsyncSplash();
+            Pump.Until(() => splash.IsDisposed, 10);
+            VersionManager.ShowasyncversionManager(0, 0.05, 50);
+            Form version = VersionManager.FormRef;
+            Assert.NotNull(version);
+            VersionManager.closeAsyncversionManager();
+            Pump.Until(() => version.IsDisposed, 10);
+        }
+
+        [Fact]
         public void SubmitLogFileUploadsAllChunksAndEndsOnFinish()
         {
             string path = WriteLog(70000);

@@ -318,8 +318,7 @@ namespace PelvoRo.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("\\pard\\li360\\f0\\fs18\\tqc\\tx3600\\tab Approx\\tqc\\tx10800\\tab Length of\\par\\p" +
             "ard\\li360\\f0\\fs18\\tqc\\tx2730\\tab\\ul [%specialHeaderCol1%]\\ulnone\\tqc\\tx3600\\tab\\ul" +
             " age\\ulnone\\tx5580\\tab\\ul # of procedures and purpose\\ulnone\\tqc\\tx10800\\tab\\ul " +
-            "hospital stay\\ulnone\\par\\par}Duration/Frequency\\ulnone \\tx9400\\tab\\ul Length of " +
-            "Hospital Stay\\ulnone\\par\\par  }")]
+            "hospital stay\\ulnone\\par\\par}")]
         public string ColHeader_SurgeryProcedural_Basic {
             get {
                 return ((string)(this["ColHeader_SurgeryProcedural_Basic"]));

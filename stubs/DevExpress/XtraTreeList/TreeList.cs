@@ -252,6 +252,11 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Id { get; private set; }
         public TreeListNode ParentNode { get; private set; }
 
+        public TreeList TreeList
+        {
+            get { return _tree; }
+        }
+
         public TreeListNodes Nodes
         {
             get { return _nodes; }
