@@ -951,10 +951,9 @@ namespace PelvoRo {
         /// <param name="Line3">Line as typed in by the user</param>
         private string parseCustomSnip(string templateSnip, string Line1, string Line2, string Line3, int MaxChar) {
             string finString = string.Empty;
-            // backslashes and braces are escaped, so the lines print as typed
-            Line1 = strToChar(Line1.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), true, MaxChar);
-            Line2 = strToChar(Line2.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
-            Line3 = strToChar(Line3.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
+            Line1 = strToChar(Line1, true, MaxChar);
+            Line2 = strToChar(Line2, false, MaxChar);
+            Line3 = strToChar(Line3, false, MaxChar);
             finString = Line1 + Line2 + Line3;
             // Every "[%addcustom%]" tag in the template is replaced by the three padded lines.
             templateSnip = templateSnip.Replace("[%addcustom%]", finString); // replace the tag with the new line
@@ -967,6 +966,8 @@ namespace PelvoRo {
         /// <param name="isAlone">to remove the \par that is pre-pended to all lines after the first</param>
         private string strToChar(string Line, bool isAlone, int MaxChar) {
             string par = "\\par ";
+            // backslashes and braces are escaped, so the line prints as typed
+            Line = Line.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
             Font f = new System.Drawing.Font("Times New Roman", 10);
             System.Drawing.Size intSize = TextRenderer.MeasureText(Line, f);
             // Width is measured in Times New Roman 10, so padding lines up only when the template

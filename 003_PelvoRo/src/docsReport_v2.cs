@@ -599,10 +599,9 @@ namespace PelvoRo
         private string parseCustomSnip(string templateSnip, string Line1, string Line2, string Line3, int MaxChar)
         {
             string replaceStr = string.Empty;
-            // Backslashes and braces are escaped, so the lines print as typed.
-            Line1 = this.strToChar(Line1.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), true, MaxChar);
-            Line2 = this.strToChar(Line2.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
-            Line3 = this.strToChar(Line3.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}"), false, MaxChar);
+            Line1 = this.strToChar(Line1, true, MaxChar);
+            Line2 = this.strToChar(Line2, false, MaxChar);
+            Line3 = this.strToChar(Line3, false, MaxChar);
             replaceStr = Line1 + Line2 + Line3;
             templateSnip = templateSnip.Replace("[%addcustom%]", replaceStr);
             return templateSnip;
@@ -616,6 +615,8 @@ namespace PelvoRo
         private string strToChar(string Line, bool isAlone, int MaxChar)
         {
             string PARAGRAPH = "\\par ";
+            // Backslashes and braces are escaped, so the line prints as typed.
+            Line = Line.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}");
             // The font is used only for measuring.
             Font fnt = new Font("Times New Roman", 10f);
             Size sizeLine = TextRenderer.MeasureText(Line, fnt);
