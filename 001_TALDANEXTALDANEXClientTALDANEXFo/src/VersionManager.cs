@@ -215,8 +215,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             // A null status line is not drawn.
             if (text == null) return;
-            Font fontTahoma7Bold = new Font("Tahoma", myfontSize, FontStyle.Bold);
-            SizeF sizef = grfx.MeasureString(text, fontTahoma7Bold);
+            Font fontTahomaBold = new Font("Tahoma", myfontSize, FontStyle.Bold);
+            SizeF sizef = grfx.MeasureString(text, fontTahomaBold);
 
             // Text is centred horizontally. Vertically it sits at half of height plus logo height
             // plus offset. The sub text's offset of 35 therefore moves it down only 17.5 px.
@@ -231,9 +231,9 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
                     Color.FromArgb(103, 141, 200),
                     System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
                     
-            grfx.DrawString(text, fontTahoma7Bold, brushDarkBlue, point);
+            grfx.DrawString(text, fontTahomaBold, brushDarkBlue, point);
             brushDarkBlue.Dispose();
-            fontTahoma7Bold.Dispose();
+            fontTahomaBold.Dispose();
         }
 
 
