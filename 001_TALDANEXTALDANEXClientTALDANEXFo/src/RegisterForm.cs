@@ -123,8 +123,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             if (!_formDisposed)
             {
-                MarshallThisFuncString ff = new MarshallThisFuncString(SetRegisterFormProcessingComplete);
-                e.FormReference.Invoke(ff, new Object[] { e.Message });
+                MarshallThisFuncString func = new MarshallThisFuncString(SetRegisterFormProcessingComplete);
+                e.FormReference.Invoke(func, new Object[] { e.Message });
             }
         }
 
@@ -132,8 +132,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             if (!_formDisposed)
             {
-                MarshallThisFuncFailureInfo ff = new MarshallThisFuncFailureInfo(SetRegisterFormProcessingFailed);
-                e.FormReference.Invoke(ff, new Object[] { e.FailureInformation });
+                MarshallThisFuncFailureInfo func = new MarshallThisFuncFailureInfo(SetRegisterFormProcessingFailed);
+                e.FormReference.Invoke(func, new Object[] { e.FailureInformation });
             }
         }
 

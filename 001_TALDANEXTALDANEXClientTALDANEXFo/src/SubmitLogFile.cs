@@ -214,9 +214,9 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             if (!_formDisposed)
             {
-                MarshallThisFuncStringInt ff = new MarshallThisFuncStringInt(SetSubmitLogFileProcessingComplete);
+                MarshallThisFuncStringInt func = new MarshallThisFuncStringInt(SetSubmitLogFileProcessingComplete);
                 // Invoke runs the handler on the form's UI thread before it touches any controls.
-                e.FormReference.Invoke(ff, new Object[] { e.Message, e.Result });
+                e.FormReference.Invoke(func, new Object[] { e.Message, e.Result });
             }
         }
 
@@ -224,8 +224,8 @@ namespace TALDANEX.TALDANEXClient.TALDANEXForms
         {
             if (!_formDisposed)
             {
-                MarshallThisFuncFailureInfo ff = new MarshallThisFuncFailureInfo(SetSubmitLogFileProcessingFailed);
-                e.FormReference.Invoke(ff, new Object[] { e.FailureInformation });
+                MarshallThisFuncFailureInfo func = new MarshallThisFuncFailureInfo(SetSubmitLogFileProcessingFailed);
+                e.FormReference.Invoke(func, new Object[] { e.FailureInformation });
             }
         }
         private void SubmitLogFile_FormClosing(object sender, FormClosingEventArgs e)
