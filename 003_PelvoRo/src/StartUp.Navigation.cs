@@ -634,7 +634,7 @@ namespace PelvoRo
                   if (bibSearchValidation() == false) return;
                   
                   DialogForm._DialogForm = null;
-                  DialogForm.Showasyncsplash(0, fadeConstant, fadeTimer);
+                  DialogForm.Showasyncsplash(splashTimeout, fadeConstant, fadeTimer);
                   Cursor.Current = Cursors.WaitCursor;
                   btnSearchBibCheckALL.Text = "Select All";
                   _DocMasterCategories = null;
@@ -908,7 +908,7 @@ namespace PelvoRo
                 private void LoadDocumentXRReport()
                 {
                   DialogForm._DialogForm = null;
-                  DialogForm.Showasyncsplash(0, fadeConstant, fadeTimer);
+                  DialogForm.Showasyncsplash(splashTimeout, fadeConstant, fadeTimer);
                   frmDocs newDocView = new frmDocs();
                   // Every print from this view counts toward the trial limit through
                   // docs_evNotifyPrintForTrial.
