@@ -30,7 +30,7 @@ namespace PelvoRo
         private const int tlStateImageParent = 28;
         private const int tlstateImageChild = 29;
         
-        private const int splashTimeout = 00;
+        private const int splashTimeout = 0;
         private const double fadeConstant = .05;
         private const int fadeTimer = 35;
         
