@@ -526,8 +526,8 @@ namespace PelvoRo
 
             lblVersionTemp.Text = "version " + Application.ProductVersion;
 
-            AccessTableVersionRequest(ref bw_Bibs, 2);
-            AccessTableVersionRequest(ref bw_Docs, 3);
+            AccessTableVersionRequest(ref bw_Bibs, TableUpdateManager.CONST_TGROUP_BIBS);
+            AccessTableVersionRequest(ref bw_Docs, TableUpdateManager.CONST_TGROUP_DOCS);
         }
 
         /// <summary>
@@ -666,9 +666,9 @@ namespace PelvoRo
         private bool AnyTablesNeedOverwrite()
         {
             bool hasOverwriteTables = false;
-              bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 1, ref tManage.dsOverWriteDataSet);
-            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 2, ref tManage.dsOverWriteDataSet);
-            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 3, ref tManage.dsOverWriteDataSet);
+              bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
+            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
+            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
 
             if (initTableOverWrite || initTableOverWrite1 || initTableOverWrite2)
                 hasOverwriteTables = true;
@@ -682,17 +682,17 @@ namespace PelvoRo
         /// </summary>
         private void InitTablesNeedOverwrite()
         {
-            bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 1, ref tManage.dsOverWriteDataSet);
+            bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
             if (initTableOverWrite)
-                AccessTableVersionRequest(ref bw_Common, 1);
+                AccessTableVersionRequest(ref bw_Common, TableUpdateManager.CONST_TGROUP_COMMON);
 
-            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 2, ref tManage.dsOverWriteDataSet);
+            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
             if (initTableOverWrite1)
-                AccessTableVersionRequest(ref bw_Bibs, 2);
+                AccessTableVersionRequest(ref bw_Bibs, TableUpdateManager.CONST_TGROUP_BIBS);
 
-            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, 3, ref tManage.dsOverWriteDataSet);
+            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
             if (initTableOverWrite2)
-                AccessTableVersionRequest(ref bw_Docs, 3);
+                AccessTableVersionRequest(ref bw_Docs, TableUpdateManager.CONST_TGROUP_DOCS);
         }
 
         /// <summary>
