@@ -557,12 +557,12 @@ namespace PelvoRo
             {
                 // The entry for groupID must be a string[] of table names, or the cast throws
                 // InvalidCastException. An empty array makes the loop do nothing.
-                foreach (String s1 in (String[])tManage.tmArrayList[groupID])  //attempt to overwrite locks for each table name
+                foreach (String tableName in (String[])tManage.tmArrayList[groupID])  //attempt to overwrite locks for each table name
                 {
                     // A fresh DataSet goes in for each table, so results from one table never
                     // carry over into the next.
-                    DataSet altable1 = new DataSet();
-                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, s1, 0, ref altable1);
+                    DataSet remoteDS = new DataSet();
+                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, 0, ref remoteDS);
                 }
             }
 
@@ -650,10 +650,10 @@ namespace PelvoRo
 
             if (initTableOverWrite)
             {
-                foreach (String s1 in (String[])tManage.tmArrayList[groupID])  //attempt to overwrite locks for each table name
+                foreach (String tableName in (String[])tManage.tmArrayList[groupID])  //attempt to overwrite locks for each table name
                 {
-                    DataSet altable1 = new DataSet();
-                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, s1, 0, ref altable1);
+                    DataSet remoteDS = new DataSet();
+                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, 0, ref remoteDS);
                 }
             }
         }
@@ -666,11 +666,11 @@ namespace PelvoRo
         private bool AnyTablesNeedOverwrite()
         {
             bool hasOverwriteTables = false;
-              bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
-            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
-            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
+              bool commonNeedsOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
+            bool bibsNeedOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
+            bool docsNeedOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
 
-            if (initTableOverWrite || initTableOverWrite1 || initTableOverWrite2)
+            if (commonNeedsOverwrite || bibsNeedOverwrite || docsNeedOverwrite)
                 hasOverwriteTables = true;
 
             return hasOverwriteTables;
@@ -682,16 +682,16 @@ namespace PelvoRo
         /// </summary>
         private void InitTablesNeedOverwrite()
         {
-            bool initTableOverWrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
-            if (initTableOverWrite)
+            bool commonNeedsOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON, ref tManage.dsOverWriteDataSet);
+            if (commonNeedsOverwrite)
                 AccessTableVersionRequest(ref bw_Common, TableUpdateManager.CONST_TGROUP_COMMON);
 
-            bool initTableOverWrite1 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
-            if (initTableOverWrite1)
+            bool bibsNeedOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS, ref tManage.dsOverWriteDataSet);
+            if (bibsNeedOverwrite)
                 AccessTableVersionRequest(ref bw_Bibs, TableUpdateManager.CONST_TGROUP_BIBS);
 
-            bool initTableOverWrite2 = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
-            if (initTableOverWrite2)
+            bool docsNeedOverwrite = DataCache.ContainsNeededTableOverwrite(ref tManage.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS, ref tManage.dsOverWriteDataSet);
+            if (docsNeedOverwrite)
                 AccessTableVersionRequest(ref bw_Docs, TableUpdateManager.CONST_TGROUP_DOCS);
         }
 
