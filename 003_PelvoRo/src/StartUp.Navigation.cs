@@ -726,13 +726,13 @@ namespace PelvoRo
 
                   // The flag order must match what GetBibNVSearch expects, because the BitArray is
                   // read by position.
-                  bool[] boolArray = { cbAttendantCarePro.Checked,
-                                       cbAttendantCareFamily.Checked, 
-                                       cbLongitudinalStudies.Checked, 
-                                       cbWorkEmployment.Checked, 
-                                       cbATandDME.Checked, 
-                                       cbImplantableMedicalDevices.Checked};
-                  BitArray SmartChoices = new BitArray(boolArray);
+                  bool[] smartChoiceFlags = { cbAttendantCarePro.Checked,
+                                              cbAttendantCareFamily.Checked, 
+                                              cbLongitudinalStudies.Checked, 
+                                              cbWorkEmployment.Checked, 
+                                              cbATandDME.Checked, 
+                                              cbImplantableMedicalDevices.Checked};
+                  BitArray SmartChoices = new BitArray(smartChoiceFlags);
 
                   NameValueCollection nvcResult = DataCache.GetBibNVSearch(searchExpression, masterCats, ChildCats, htTypes, searchAge, cbSearchFree.Checked, cbSearchReview.Checked, PubDateRange, cbLifeExpectancy.Checked, SmartChoices);
 
@@ -951,16 +951,16 @@ namespace PelvoRo
                       //then redo them
                       if (BibListFiltered.Count > 0)
                       {
-                        DataTable dtDUD = new DataTable();
+                        DataTable dtMasterGroupCat = new DataTable();
                         DataTable dtGroupedBibs = new DataTable();
                         DataTable dtChildCategoriesInDetail = DataCache.GetAllBibtoChildCategories();
                         newDocView.bibsDT = DataCache.GetProcessBibDataTable(ref BibListFiltered, ref dtChildCategoriesInDetail, isTwoLineHangingIndent,
-                                                                                                        ref dtDUD, ref dtGroupedBibs, ref _DocChildCategories);
+                                                                                                        ref dtMasterGroupCat, ref dtGroupedBibs, ref _DocChildCategories);
 
                         //group the pass 2 based on bib sort order and populate pass 3 with NVC
                         NameValueCollection nvcChildCategories = new NameValueCollection();
                         nvcChildCategories = DataCache.GetDocumentChildCategories();
-                        processGroupedBibCats(ref nvcChildCategories, ref dtDUD, ref dtGroupedBibs);
+                        processGroupedBibCats(ref nvcChildCategories, ref dtMasterGroupCat, ref dtGroupedBibs);
                         newDocView.nvcChildCats = nvcChildCategories;
                         newDocView.MasterCats = _DocMasterCategories;
                       }
