@@ -535,7 +535,7 @@ namespace PelvoRo
             for (int i = 0; i < drRow.Length; i++)
             {
                 int rowType = (int)drRow[i]["groupID"];
-                if (rowType == CONST_COL || (rowType > CONST_COL * 10 && rowType < CONST_FLOATING_COL))
+                if (rowType == CONST_COL || (rowType > 10 && rowType < CONST_FLOATING_COL))
                     this.addToAddRemove((int)drRow[i]["MasterDocTSID"], addToList);
             }
             #endregion
@@ -1075,8 +1075,7 @@ namespace PelvoRo
         private void rtf_Detail_BeforePrint(object sender, PrintEventArgs e)
         {
             XRRichText detailSnippet = sender as XRRichText;
-            // 4500 / 150 gives a height of 30.
-            detailSnippet.Height = CONST_SEALED_SNIP / 150;
+            detailSnippet.Height = 30;
         }
 
 
