@@ -218,7 +218,7 @@ namespace PelvoRo {
         /// pGH1..pGH6 hold the current group header path, one GH_OrderID per level, with -1 meaning
         /// the level is empty; SetGroupHeaders fills the first empty level.
         /// </summary>
-        private int _GH1 = -1;
+        private int _GH1 = CONST_BLANK_INT_VAL;
         public int pGH1 {
             get {
                 return _GH1;
@@ -229,7 +229,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _GH2 = -1;
+        private int _GH2 = CONST_BLANK_INT_VAL;
         public int pGH2 {
             get {
                 return _GH2;
@@ -240,7 +240,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _GH3 = -1;
+        private int _GH3 = CONST_BLANK_INT_VAL;
         public int pGH3 {
             get {
                 return _GH3;
@@ -251,7 +251,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _GH4 = -1;
+        private int _GH4 = CONST_BLANK_INT_VAL;
         public int pGH4 {
             get {
                 return _GH4;
@@ -262,7 +262,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _GH5 = -1;
+        private int _GH5 = CONST_BLANK_INT_VAL;
         public int pGH5 {
             get {
                 return _GH5;
@@ -273,7 +273,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _GH6 = -1;
+        private int _GH6 = CONST_BLANK_INT_VAL;
         public int pGH6 {
             get {
                 return _GH6;
@@ -284,7 +284,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _CURR_FLOATING_COLHEADER = -1;
+        private int _CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
         public int CURR_FLOATING_COLHEADER {
             get {
                 return _CURR_FLOATING_COLHEADER;
@@ -295,7 +295,7 @@ namespace PelvoRo {
                 }
             }
         }
-        private int _CURR_COLHEADER = -1;
+        private int _CURR_COLHEADER = CONST_BLANK_INT_VAL;
         public int CURR_COLHEADER {
             get {
                 return _CURR_COLHEADER;
@@ -548,11 +548,11 @@ namespace PelvoRo {
             // Finds the first level that is still -1 and puts CurrentGroupID there, keeping the
             // levels above it. If all six levels are in use, level 6 is replaced. If level 1 is
             // empty, nothing changes.
-            if (pGH1 > -1) {
-                if (pGH2 > -1) {
-                    if (pGH3 > -1) {
-                        if (pGH4 > -1) {
-                            if (pGH5 > -1) { 
+            if (pGH1 > CONST_BLANK_INT_VAL) {
+                if (pGH2 > CONST_BLANK_INT_VAL) {
+                    if (pGH3 > CONST_BLANK_INT_VAL) {
+                        if (pGH4 > CONST_BLANK_INT_VAL) {
+                            if (pGH5 > CONST_BLANK_INT_VAL) { 
                                 groupHeadersSwitch(pGH1, pGH2, pGH3, pGH4, pGH5, CurrentGroupID);
                             }
                             else {
@@ -784,7 +784,7 @@ namespace PelvoRo {
             else { // If adding snippet
                 int parentForStandalone = 0;
                 // An excluded group (groupID 2) always starts the upward check at its own parent.
-                if ((int)drCurr[0]["groupID"] == 2) {
+                if ((int)drCurr[0]["groupID"] == CONST_GROUP) {
                     parentForStandalone = (int)drCurr[0]["Position"];
                 }
                 else {
@@ -1606,7 +1606,7 @@ namespace PelvoRo {
             nRow["mDocID"] = foundRecord["mDocID"];
             // The new line is a plain snippet with the clicked line's Position and Location, so
             // PrepareDocDataSet groups it with the clicked line.
-            nRow["groupID"] = 0;
+            nRow["groupID"] = CONST_SNIP;
             nRow["groupOrder"] = foundRecord["groupOrder"];
             nRow["IsHiddenFromCheckList"] = false;
             // finally, to insert the new row into the DT collection it has to

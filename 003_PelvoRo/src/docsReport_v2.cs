@@ -671,7 +671,7 @@ namespace PelvoRo
         private int findTopMostGroupSnip(string groupTblMTSID)
         {
             DataRow[] drRow;
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < CONST_LEVELS_DEEP; i++)
             {
                 drRow = dsDocs1.tblGroupHeaders.Select("MTSID = " + groupTblMTSID);
                 if (drRow.Length > 0)
@@ -1216,7 +1216,7 @@ namespace PelvoRo
             drNewRow["Location"] = custLoc;
             drNewRow["UserCanEdit"] = true;
             drNewRow["mDocID"] = drCurrRow["mDocID"];
-            drNewRow["groupID"] = 0;
+            drNewRow["groupID"] = CONST_SNIP;
             drNewRow["groupOrder"] = drCurrRow["groupOrder"];
 
             DataRow drCustomSnipCurrRow = DT.Rows.Find(custMSID);
