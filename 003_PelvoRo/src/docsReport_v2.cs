@@ -910,13 +910,13 @@ namespace PelvoRo
             XRRichText currRichText = sender as XRRichText;
             object _gh2;
             _gh2 = this.RootReport.GetCurrentColumnValue("GH_L2");
-            string currential_GH_L2 = _gh2.ToString();
-            if (currential_GH_L2 != "")
+            string currGH_L2 = _gh2.ToString();
+            if (currGH_L2 != "")
             {
-                int currential_GH_L2_Value = int.Parse(currential_GH_L2);
-                if (currential_GH_L2_Value > CONST_BLANK_INT_VAL)
+                int currGH_L2_Value = int.Parse(currGH_L2);
+                if (currGH_L2_Value > CONST_BLANK_INT_VAL)
                 {
-                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currential_GH_L2_Value);
+                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currGH_L2_Value);
                     currRichText.Rtf = dr["GH_Data"].ToString();
                 }
             }
@@ -929,13 +929,13 @@ namespace PelvoRo
             XRRichText currRichText = sender as XRRichText;
             object _gh3;
             _gh3 = this.RootReport.GetCurrentColumnValue("GH_L3");
-            string currential_GH_L3 = _gh3.ToString();
-            if (currential_GH_L3 != "")
+            string currGH_L3 = _gh3.ToString();
+            if (currGH_L3 != "")
             {
-                int currential_GH_L3_Value = int.Parse(currential_GH_L3);
-                if (currential_GH_L3_Value > CONST_BLANK_INT_VAL)
+                int currGH_L3_Value = int.Parse(currGH_L3);
+                if (currGH_L3_Value > CONST_BLANK_INT_VAL)
                 {
-                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currential_GH_L3_Value);
+                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currGH_L3_Value);
                     currRichText.Rtf = dr["GH_Data"].ToString();
                 }
             }
@@ -948,13 +948,13 @@ namespace PelvoRo
             XRRichText currRichText = sender as XRRichText;
             object _gh4;
             _gh4 = this.RootReport.GetCurrentColumnValue("GH_L4");
-            string currential_GH_L4 = _gh4.ToString();
-            if (currential_GH_L4 != "")
+            string currGH_L4 = _gh4.ToString();
+            if (currGH_L4 != "")
             {
-                int currential_GH_L4_Value = int.Parse(currential_GH_L4);
-                if (currential_GH_L4_Value > CONST_BLANK_INT_VAL)
+                int currGH_L4_Value = int.Parse(currGH_L4);
+                if (currGH_L4_Value > CONST_BLANK_INT_VAL)
                 {
-                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currential_GH_L4_Value);
+                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currGH_L4_Value);
                     currRichText.Rtf = dr["GH_Data"].ToString();
                 }
             }
@@ -967,13 +967,13 @@ namespace PelvoRo
             XRRichText currRichText = sender as XRRichText;
             object _gh5;
             _gh5 = this.RootReport.GetCurrentColumnValue("GH_L5");
-            string currential_GH_L5 = _gh5.ToString();
-            if (currential_GH_L5 != "")
+            string currGH_L5 = _gh5.ToString();
+            if (currGH_L5 != "")
             {
-                int currential_GH_L5_Value = int.Parse(currential_GH_L5);
-                if (currential_GH_L5_Value > CONST_BLANK_INT_VAL)
+                int currGH_L5_Value = int.Parse(currGH_L5);
+                if (currGH_L5_Value > CONST_BLANK_INT_VAL)
                 {
-                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currential_GH_L5_Value);
+                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currGH_L5_Value);
                     currRichText.Rtf = dr["GH_Data"].ToString();
                 }
             }
@@ -986,13 +986,13 @@ namespace PelvoRo
             XRRichText currRichText = sender as XRRichText;
             object _gh6;
             _gh6 = this.RootReport.GetCurrentColumnValue("GH_L6");
-            string currential_GH_L6 = _gh6.ToString();
-            if (currential_GH_L6 != "")
+            string currGH_L6 = _gh6.ToString();
+            if (currGH_L6 != "")
             {
-                int currential_GH_L6_Value = int.Parse(currential_GH_L6);
-                if (currential_GH_L6_Value > CONST_BLANK_INT_VAL)
+                int currGH_L6_Value = int.Parse(currGH_L6);
+                if (currGH_L6_Value > CONST_BLANK_INT_VAL)
                 {
-                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currential_GH_L6_Value);
+                    DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currGH_L6_Value);
                     currRichText.Rtf = dr["GH_Data"].ToString();
                 }
             }
