@@ -777,7 +777,7 @@ namespace PelvoRo
         private void ph_ColumnHeaders_BeforePrint(object sender, PrintEventArgs e)
         {
             XRRichText currRichText = sender as XRRichText;
-            bool doYouHaveChild = true;
+            bool cancelPH = true;
             object currentRow, previousRow;
             currentRow = this.RootReport.GetCurrentColumnValue("Type");
             string currLineType = currentRow.ToString();
@@ -801,7 +801,7 @@ namespace PelvoRo
                     {
                         DataRow dr = dsDocs1.tblColumnHeaders.Rows.Find(currRow_currFloatingColHead);
                         currRichText.Rtf = dr["CH_Data"].ToString();
-                        doYouHaveChild = false;
+                        cancelPH = false;
                     }
                 }
                 else
@@ -830,7 +830,7 @@ namespace PelvoRo
                         {
                             DataRow dr = dsDocs1.tblColumnHeaders.Rows.Find(currRow_currFloatingColHead);
                             currRichText.Rtf = dr["CH_Data"].ToString();
-                            doYouHaveChild = false;
+                            cancelPH = false;
                         }
                     }
                     #endregion
@@ -838,7 +838,7 @@ namespace PelvoRo
             }
             #endregion            
             // The band stays hidden unless a header was found.
-            e.Cancel = doYouHaveChild;
+            e.Cancel = cancelPH;
         }
 
         /// <summary>
@@ -848,7 +848,7 @@ namespace PelvoRo
         /// </summary>
         private void GH1_BeforePrint(object sender, PrintEventArgs e)
         {
-            bool lookForClone = true;
+            bool doCancel = true;
             GroupHeaderBand currentGroup = sender as GroupHeaderBand;
 
             try
@@ -872,15 +872,15 @@ namespace PelvoRo
                         if (drParentGH.Length > 0)
                         {
                             string drParentGH_MTSID = drParentGH[0]["MTSID"].ToString();
-                            if (drParentGH_MTSID != "") lookForClone = false;
+                            if (drParentGH_MTSID != "") doCancel = false;
                         }
                     }
-                    else lookForClone = false;
+                    else doCancel = false;
                 }
             }
-            catch { lookForClone = false; }
+            catch { doCancel = false; }
 
-            e.Cancel = lookForClone;
+            e.Cancel = doCancel;
         }
 
         /// <summary>
@@ -1087,7 +1087,7 @@ namespace PelvoRo
         /// </summary>
         private bool assignCheckbox(ref XRPictureBox cb, string columnName, bool isGroupHeader)
         {
-            bool passChecker = false;
+            bool displayCB = false;
             if ((bool)this.RootReport.GetCurrentColumnValue("UserCanEdit"))
             {
                 object _indexedValue = this.RootReport.GetCurrentColumnValue(columnName);
@@ -1135,12 +1135,12 @@ namespace PelvoRo
                         cb.Left = 0;
                         cb.Top = 0;
                         cb.Tag = new PictureBoxGroup(currMSID, true);
-                        passChecker = true;
+                        displayCB = true;
                         cb.Padding = new PaddingInfo(0, 0, 2, 3);
                     }
                 }
             }
-            return passChecker;
+            return displayCB;
         }
 
         private void xrpb_GH_1_BeforePrint(object sender, PrintEventArgs e)
