@@ -1050,11 +1050,11 @@ namespace PelvoRo {
         private void ph_ContinuedTitleHeader_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
             // The RTF prefix sets Arial Unicode MS at 10 pt (fs20 is in half points); the closing
             // brace is added when the text is built.
-            string f8 = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil Arial Unicode MS;}}\\f0\\fs20 ";
+            string TITLE_RTF_START = "{\\rtf1\\ansi\\ansicpg1252\\deff0\\deflang1033{\\fonttbl{\\f0\\fnil Arial Unicode MS;}}\\f0\\fs20 ";
             bool myCancel = true;
             string par = "\\par";
-            int myVal = 0;
-            int myVal2 = 0;
+            int titleMTSID = 0;
+            int commonMTSID = 0;
             object myPrevValue = GetPreviousColumnValue("MTSID_ParentID");
             string prevMTSID_parentID = myPrevValue.ToString();
             // 1 (top level) and -1 are treated as having no parent, and in that case the continued
@@ -1080,7 +1080,7 @@ namespace PelvoRo {
             else { // basic case - if the current MTSID is equal to the prev one, it must be deeper
                 // than the topmost group on the page
                 if (prevMTSID_parentID == currMTSID_ParentID) {
-                    myVal = int.Parse(currMTSID_ParentID);
+                    titleMTSID = int.Parse(currMTSID_ParentID);
                     noFurtherSearches = true;
                 }
             }
@@ -1093,7 +1093,7 @@ namespace PelvoRo {
                 // now we need to find the closest one; because the two lists might not be the same length,
                 // we need to iterate backwards through the lists; because the two lists could be ordered
                 // differently, we also have to find the matching MTSID and record it; that value is saved
-                // into myVal and will be the value used as the header
+                // into titleMTSID and will be the value used as the header
                 uplineMTSIDs.Reverse();
                 currUplineMTSIDs.Reverse();
 
@@ -1108,10 +1108,10 @@ namespace PelvoRo {
                         if ((int)currUplineMTSIDs[ct] != myMTSID) {
                             break;
                         }
-                        myVal2 = (int)currUplineMTSIDs[ct];
+                        commonMTSID = (int)currUplineMTSIDs[ct];
                     }
-                    if (myVal2 > 0) {
-                        myVal = myVal2;
+                    if (commonMTSID > 0) {
+                        titleMTSID = commonMTSID;
                     }
                 }
             }
@@ -1120,11 +1120,11 @@ namespace PelvoRo {
             // against all snippets that have unrealized continued headers
             // following along with this is the case of the standalone headers which have properties that are stored
             // in tblSL though the headers are stored in tblGH
-            if (myVal > 0) {
-                DataRow[] drGroupHeader = dsDocs1.tblGroupHeaders.Select("MTSID = " + myVal.ToString());
+            if (titleMTSID > 0) {
+                DataRow[] drGroupHeader = dsDocs1.tblGroupHeaders.Select("MTSID = " + titleMTSID.ToString());
                 if (drGroupHeader.Length > 0) {
                     XRRichText prepString = sender as XRRichText;                       
-                    prepString.Rtf = f8 + drGroupHeader[0]["Name"].ToString() + "\\i  continued...\\i0 " + par + "}";
+                    prepString.Rtf = TITLE_RTF_START + drGroupHeader[0]["Name"].ToString() + "\\i  continued...\\i0 " + par + "}";
                     myCancel = false;
                 }
             }

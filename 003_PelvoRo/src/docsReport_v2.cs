@@ -703,7 +703,7 @@ namespace PelvoRo
             bool cancelPH = true;
             string PARAGRAPH_RTF_END = "\\par";
 
-            int unGivenMTSID = 0;
+            int titleMTSID = 0;
             int commonMTSID = 0;
 
             object previousRow = this.RootReport.GetPreviousColumnValue("MTSID_ParentID");
@@ -722,7 +722,7 @@ namespace PelvoRo
             if (prevRowMTSID == "1143" || currRowMTSID == "1143") e.Cancel = false;
 
             if (prevRowMTSID == currRowMTSID)
-            { unGivenMTSID = int.Parse(currRowMTSID); sameLine = true; }
+            { titleMTSID = int.Parse(currRowMTSID); sameLine = true; }
             if (!(string.IsNullOrEmpty(prevRowMTSID) || string.IsNullOrEmpty(currRowMTSID)) && !sameLine)
             {
                 ArrayList commonArrPrev = this.MTSIDs_AboveCurrSnip(prevRowMTSID);
@@ -751,14 +751,14 @@ namespace PelvoRo
                         else break;
                     }
                     if (commonMTSID > 0)
-                        unGivenMTSID = commonMTSID;
+                        titleMTSID = commonMTSID;
                     #endregion
                     #endregion
                 }
             }
-            if (unGivenMTSID > 0)
+            if (titleMTSID > 0)
             {
-                DataRow[] dr = dsDocs1.tblGroupHeaders.Select("MTSID = " + unGivenMTSID.ToString());
+                DataRow[] dr = dsDocs1.tblGroupHeaders.Select("MTSID = " + titleMTSID.ToString());
                 if (dr.Length > 0)
                 {
                     ((XRRichText)sender).Rtf = TITLE_RTF_START + dr[0]["Name"].ToString() + "\\i  continued...\\i0 " + PARAGRAPH_RTF_END + "}";
