@@ -374,9 +374,9 @@ namespace PelvoRo {
             // at 10, so every generated row has a distinct id across the three tables; Rows.Find
             // in the print handlers depends on that.
             int masdTblID = 10;
-            // rowCt is the GH_OrderID of the group header that later rows attach to as their
+            // parentOrderID is the GH_OrderID of the group header that later rows attach to as their
             // parent.
-            int rowCt = 1;  // a prelim count to dictate when a new GroupHeader is created as you loop though the rows
+            int parentOrderID = 1;
             // Clear the group path so rows from an earlier run do not inherit stale levels.
             groupHeadersSwitch(CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
             int prev_MTSID_ParentID = CONST_BLANK_INT_VAL; // saves the type of the previous snippet
@@ -407,13 +407,13 @@ namespace PelvoRo {
                                 if (dr.Length == 0) {
                                     // we create a stand alone group header
                                     masdTblID = masdTblID + 1;
-                                    rowCt = masdTblID;
+                                    parentOrderID = masdTblID;
                                     // An empty header with no MTSID; the header print handlers
                                     // treat a header without MTSID as one to hide.
                                     AddCustomGroupHeaderRow(masdTblID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CheckListReport.CONST_GROUP, string.Empty, false);
                                     // then we add a standard snip
                                     masdTblID = masdTblID + 1;
-                                    AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);
+                                    AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);
                                     prev_MTSID_ParentID = CheckListReport.CONST_SNIP;
                                     CURR_COLHEADER = CONST_BLANK_INT_VAL;
                                     CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
@@ -426,17 +426,17 @@ namespace PelvoRo {
                             masdTblID = masdTblID + 1;
                             // this is where the regular snippets are created, specifically Groups 
                             if (prevPosition == (int)Row["Position"] || prev_MTSID_ParentID == CheckListReport.CONST_COL || prev_MTSID_ParentID == CheckListReport.CONST_GROUP) {
-                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, rowCt, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);                                        
+                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);                                        
                             }
                             else { // this is a snippet that stands alone
-                                rowCt = masdTblID;
+                                parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CheckListReport.CONST_GROUP, string.Empty, false);
                                 // A standalone snippet resets the path to a single level that
                                 // holds only its new empty header.
-                                groupHeadersSwitch(rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 CURR_COLHEADER = CONST_BLANK_INT_VAL;
                                 masdTblID = masdTblID + 1;                                        
-                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CURR_COLHEADER, rowCt, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);
+                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CURR_COLHEADER, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);
                             }
 
                             prevPosition = (int)Row["Position"];
@@ -450,18 +450,18 @@ namespace PelvoRo {
                             // position column appears more than once
                             if (prev_MTSID_ParentID == CheckListReport.CONST_SNIP || prev_MTSID_ParentID == CONST_SEALED_SNIP) {
                                 masdTblID = masdTblID + 1;
-                                rowCt = masdTblID;
+                                parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], CONST_BLANK_INT_VAL, Row["Name"].ToString(), CheckListReport.CONST_GROUP, Row["Data"].ToString(), (bool)Row["UserCanEdit"]);
-                                groupHeadersSwitch(rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                             }
                             else if (prev_MTSID_ParentID == CheckListReport.CONST_GROUP || (int)Row["Position"] == 1 || prev_MTSID_ParentID == CheckListReport.CONST_COL) {
                                 masdTblID = masdTblID + 1;                                        
-                                AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, Row["Name"].ToString(), CheckListReport.CONST_GROUP, Row["Data"].ToString(), (bool)Row["UserCanEdit"]);                                        
-                                // rowCt is set after the row is added, so this header's ParentID
+                                AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_GROUP, Row["Data"].ToString(), (bool)Row["UserCanEdit"]);                                        
+                                // parentOrderID is set after the row is added, so this header's ParentID
                                 // is the enclosing header, and the header itself becomes the
                                 // parent for what follows.
-                                rowCt = masdTblID;
-                                SetGroupHeaders(rowCt);
+                                parentOrderID = masdTblID;
+                                SetGroupHeaders(parentOrderID);
                             }
 
                             // A top-level group ends any floating column header carried over from
@@ -481,21 +481,21 @@ namespace PelvoRo {
                             // header. The column row then uses the next id and takes that empty
                             // header as its parent.
                             if (prev_MTSID_ParentID == CheckListReport.CONST_SNIP || prev_MTSID_ParentID == CONST_SEALED_SNIP) {
-                                rowCt = masdTblID;
+                                parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CheckListReport.CONST_GROUP, string.Empty, false);
-                                groupHeadersSwitch(rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 masdTblID = masdTblID + 1;
                             }
                             else {
-                                AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, Row["Name"].ToString(), CheckListReport.CONST_COL, Row["Data"].ToString(), false);
-                                rowCt = masdTblID;
-                                SetGroupHeaders(rowCt);
+                                AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_COL, Row["Data"].ToString(), false);
+                                parentOrderID = masdTblID;
+                                SetGroupHeaders(parentOrderID);
                             }
                                     
                             // The column header row uses the same id as the group header added
                             // just before it in the else branch. That is how CH_OrderID and
                             // GH_OrderID line up.
-                            AddCustomColumnHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, Row["Name"].ToString(), CheckListReport.CONST_COL, Row["Data"].ToString());                                    
+                            AddCustomColumnHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_COL, Row["Data"].ToString());                                    
                             // for legacy docs where a col header is in the same grp as snippets;
                             // save out the stored col header 
                             prev_MTSID_ParentID = CheckListReport.CONST_COL;
@@ -515,14 +515,14 @@ namespace PelvoRo {
                             if (prevPosition == (int)Row["Position"] || prev_MTSID_ParentID == CheckListReport.CONST_COL || prev_MTSID_ParentID == CheckListReport.CONST_GROUP) {
                                 // Sealed snippets always pass -1 as the floating header, so a
                                 // column header never appears above them on a continued page.
-                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, rowCt, Row["Name"].ToString(), CheckListReport.CONST_SEALED_SNIP, Row["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)Row["UserCanEdit"]);
+                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SEALED_SNIP, Row["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)Row["UserCanEdit"]);
                             }
                             else { // this is a snippet that stands alone
-                                rowCt = masdTblID;
+                                parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CheckListReport.CONST_GROUP, string.Empty, false);
-                                groupHeadersSwitch(rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 masdTblID = masdTblID + 1;
-                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], rowCt, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, rowCt, Row["Name"].ToString(), CheckListReport.CONST_SEALED_SNIP, Row["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)Row["UserCanEdit"]);
+                                AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SEALED_SNIP, Row["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)Row["UserCanEdit"]);
                             }
 
                             prevPosition = (int)Row["Position"];

@@ -57,7 +57,7 @@ namespace PelvoRo
             xrlb_PF_GallanoTech.Text = "© 2009-" + DateTime.Now.Year.ToString() + " Gallano Technologies, Inc.";
 
             // Order ids start at 11, because row is incremented before each use.
-            int row = 10, parentMTSID = 1;
+            int row = 10, parentOrderID = 1;
             // All six levels start at -1, so the first rows have no inherited grouping.
             groupHeadersSwitch(CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
             int prevSnipType = CONST_BLANK_INT_VAL;
@@ -100,10 +100,10 @@ namespace PelvoRo
                                 if (drRow.Length == 0)
                                 {
                                     row++;
-                                    parentMTSID = row;
+                                    parentOrderID = row;
                                     AddCustomGroupHeaderRow(row, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CONST_GROUP, string.Empty, false);
                                     row++;
-                                    AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
+                                    AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
                                     prevSnipType = CONST_SNIP;
                                     this.CURR_COLHEADER = CONST_BLANK_INT_VAL;
                                     this.CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
@@ -116,17 +116,17 @@ namespace PelvoRo
                             // group header. Otherwise an unnamed group header is opened, and the
                             // snippet becomes the only level of a new chain.
                             if (prevParentID == (int)r["Position"] || prevSnipType == CONST_COL || prevSnipType == CONST_GROUP)
-                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], this.pGH1, this.pGH2, this.pGH3, this.pGH4, this.pGH5, this.pGH6, this.CURR_COLHEADER, parentMTSID, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
+                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], this.pGH1, this.pGH2, this.pGH3, this.pGH4, this.pGH5, this.pGH6, this.CURR_COLHEADER, parentOrderID, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
                             else
                             {
-                                parentMTSID = row;
+                                parentOrderID = row;
                                 AddCustomGroupHeaderRow(row, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, String.Empty, CONST_GROUP, string.Empty, false);
                                 // Levels 2 to 6 are cleared, so the new unnamed header does not
                                 // inherit the deeper levels of the previous chain.
-                                groupHeadersSwitch(parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 this.CURR_COLHEADER = CONST_BLANK_INT_VAL;
                                 row++;
-                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, this.CURR_COLHEADER, parentMTSID, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
+                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, this.CURR_COLHEADER, parentOrderID, r["Name"].ToString(), CONST_SNIP, r["Data"].ToString(), this.CURR_FLOATING_COLHEADER, (bool)r["UserCanEdit"]);
                             }
                             prevParentID = (int)r["Position"];
                             prevSnipType = CONST_SNIP;
@@ -139,16 +139,16 @@ namespace PelvoRo
                             if (prevSnipType == CONST_SNIP || prevSnipType == CONST_SEALED_SNIP)
                             {
                                 row++;
-                                parentMTSID = row;
+                                parentOrderID = row;
                                 AddCustomGroupHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], CONST_BLANK_INT_VAL, r["Name"].ToString(), CONST_GROUP, r["Data"].ToString(), (bool)r["UserCanEdit"]);
-                                groupHeadersSwitch(parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                             }
                             else if (prevSnipType == CONST_GROUP || (int)r["Position"] == 1 || prevSnipType == CONST_COL)
                             {
                                 row++;
-                                AddCustomGroupHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, r["Name"].ToString(), CONST_GROUP, r["Data"].ToString(), (bool)r["UserCanEdit"]);
-                                parentMTSID = row;
-                                SetGroupHeaders(parentMTSID);
+                                AddCustomGroupHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, r["Name"].ToString(), CONST_GROUP, r["Data"].ToString(), (bool)r["UserCanEdit"]);
+                                parentOrderID = row;
+                                SetGroupHeaders(parentOrderID);
                             }
                             // A top-level group drops any floating column header carried over from
                             // an earlier section. Column headers inside the group set it again.
@@ -168,18 +168,18 @@ namespace PelvoRo
                             row++;
                             if (prevSnipType == CONST_SNIP || prevSnipType == CONST_SEALED_SNIP)
                             {
-                                parentMTSID = row;
+                                parentOrderID = row;
                                 AddCustomGroupHeaderRow(row, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, String.Empty, CONST_GROUP, string.Empty, false);
-                                groupHeadersSwitch(parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 row++;
                             }
                             else
                             {
-                                AddCustomGroupHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, r["Name"].ToString(), CONST_COL, r["Data"].ToString(), false);
-                                parentMTSID = row;
-                                SetGroupHeaders(parentMTSID);
+                                AddCustomGroupHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, r["Name"].ToString(), CONST_COL, r["Data"].ToString(), false);
+                                parentOrderID = row;
+                                SetGroupHeaders(parentOrderID);
                             }
-                            AddCustomColumnHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, r["Name"].ToString(), CONST_COL, r["Data"].ToString());
+                            AddCustomColumnHeaderRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, r["Name"].ToString(), CONST_COL, r["Data"].ToString());
                             prevSnipType = CONST_COL;
                             // Snippets that follow store this order id as ColHeaderID, which is
                             // the CH_OrderID key into tblColumnHeaders.
@@ -196,14 +196,14 @@ namespace PelvoRo
                         case CONST_SEALED_SNIP:
                             row++;
                             if (prevParentID == (int)r["Position"] || prevSnipType == CONST_COL || prevSnipType == CONST_GROUP)
-                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], this.pGH1, this.pGH2, this.pGH3, this.pGH4, this.pGH5, this.pGH6, this.CURR_COLHEADER, parentMTSID, r["Name"].ToString(), CONST_SEALED_SNIP, r["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)r["UserCanEdit"]);
+                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], this.pGH1, this.pGH2, this.pGH3, this.pGH4, this.pGH5, this.pGH6, this.CURR_COLHEADER, parentOrderID, r["Name"].ToString(), CONST_SEALED_SNIP, r["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)r["UserCanEdit"]);
                             else
                             {
-                                parentMTSID = row;
+                                parentOrderID = row;
                                 AddCustomGroupHeaderRow(row, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CONST_GROUP, string.Empty, false);
-                                groupHeadersSwitch(parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
+                                groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                                 row++;
-                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentMTSID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, parentMTSID, r["Name"].ToString(), CONST_SEALED_SNIP, r["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)r["UserCanEdit"]);
+                                AddCustomStandardLinesRow(row, (int)r["MasterDocTSID"], (int)r["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, parentOrderID, r["Name"].ToString(), CONST_SEALED_SNIP, r["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)r["UserCanEdit"]);
                             }
                             prevParentID = (int)r["Position"];
                             prevSnipType = CONST_SEALED_SNIP;
