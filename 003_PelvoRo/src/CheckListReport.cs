@@ -379,7 +379,7 @@ namespace PelvoRo {
             int parentOrderID = 1;
             // Clear the group path so rows from an earlier run do not inherit stale levels.
             groupHeadersSwitch(CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
-            int prev_MTSID_ParentID = CONST_BLANK_INT_VAL; // saves the type of the previous snippet
+            int prevSnipType = CONST_BLANK_INT_VAL; // saves the type of the previous snippet
             int prevPosition = CONST_BLANK_INT_VAL; // saves the position of the previous snippet
             CURR_COLHEADER = CONST_BLANK_INT_VAL;
             CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
@@ -388,7 +388,7 @@ namespace PelvoRo {
             dsDocs1.Clear();
             #region Sort DataTable into Collections
             // Rows are walked in Location order because every branch decides from the previous row
-            // (prevPosition, prev_MTSID_ParentID); changing the order changes the grouping. Rows of
+            // (prevPosition, prevSnipType); changing the order changes the grouping. Rows of
             // equal Location keep their order in DT, where an added line stands before the line it
             // was added at (Select would sort them by age).
             foreach (DataRow Row in DT.Rows.Cast<DataRow>().OrderBy(dr => (int)dr["Location"])) {
@@ -414,7 +414,7 @@ namespace PelvoRo {
                                     // then we add a standard snip
                                     masdTblID = masdTblID + 1;
                                     AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);
-                                    prev_MTSID_ParentID = CheckListReport.CONST_SNIP;
+                                    prevSnipType = CheckListReport.CONST_SNIP;
                                     CURR_COLHEADER = CONST_BLANK_INT_VAL;
                                     CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
                                     // This break leaves the switch, so the shared snippet code
@@ -425,7 +425,7 @@ namespace PelvoRo {
 
                             masdTblID = masdTblID + 1;
                             // this is where the regular snippets are created, specifically Groups 
-                            if (prevPosition == (int)Row["Position"] || prev_MTSID_ParentID == CheckListReport.CONST_COL || prev_MTSID_ParentID == CheckListReport.CONST_GROUP) {
+                            if (prevPosition == (int)Row["Position"] || prevSnipType == CheckListReport.CONST_COL || prevSnipType == CheckListReport.CONST_GROUP) {
                                 AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SNIP, Row["Data"].ToString(), CURR_FLOATING_COLHEADER, (bool)Row["UserCanEdit"]);                                        
                             }
                             else { // this is a snippet that stands alone
@@ -440,7 +440,7 @@ namespace PelvoRo {
                             }
 
                             prevPosition = (int)Row["Position"];
-                            prev_MTSID_ParentID = CheckListReport.CONST_SNIP;
+                            prevSnipType = CheckListReport.CONST_SNIP;
                             #endregion
                             break;
 
@@ -448,13 +448,13 @@ namespace PelvoRo {
                             #region create files for groups within a group
                             // to figer out if there are sub-groups within a group, we need to see if the current value in the 
                             // position column appears more than once
-                            if (prev_MTSID_ParentID == CheckListReport.CONST_SNIP || prev_MTSID_ParentID == CONST_SEALED_SNIP) {
+                            if (prevSnipType == CheckListReport.CONST_SNIP || prevSnipType == CONST_SEALED_SNIP) {
                                 masdTblID = masdTblID + 1;
                                 parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], CONST_BLANK_INT_VAL, Row["Name"].ToString(), CheckListReport.CONST_GROUP, Row["Data"].ToString(), (bool)Row["UserCanEdit"]);
                                 groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
                             }
-                            else if (prev_MTSID_ParentID == CheckListReport.CONST_GROUP || (int)Row["Position"] == 1 || prev_MTSID_ParentID == CheckListReport.CONST_COL) {
+                            else if (prevSnipType == CheckListReport.CONST_GROUP || (int)Row["Position"] == 1 || prevSnipType == CheckListReport.CONST_COL) {
                                 masdTblID = masdTblID + 1;                                        
                                 AddCustomGroupHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_GROUP, Row["Data"].ToString(), (bool)Row["UserCanEdit"]);                                        
                                 // parentOrderID is set after the row is added, so this header's ParentID
@@ -470,7 +470,7 @@ namespace PelvoRo {
                                 CURR_FLOATING_COLHEADER = CONST_BLANK_INT_VAL;
                             }
                             CURR_COLHEADER = CONST_BLANK_INT_VAL;
-                            prev_MTSID_ParentID = CheckListReport.CONST_GROUP;
+                            prevSnipType = CheckListReport.CONST_GROUP;
                             #endregion
                             break;
 
@@ -480,7 +480,7 @@ namespace PelvoRo {
                             // A column header that follows a snippet first opens an empty group
                             // header. The column row then uses the next id and takes that empty
                             // header as its parent.
-                            if (prev_MTSID_ParentID == CheckListReport.CONST_SNIP || prev_MTSID_ParentID == CONST_SEALED_SNIP) {
+                            if (prevSnipType == CheckListReport.CONST_SNIP || prevSnipType == CONST_SEALED_SNIP) {
                                 parentOrderID = masdTblID;
                                 AddCustomGroupHeaderRow(masdTblID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, string.Empty, CheckListReport.CONST_GROUP, string.Empty, false);
                                 groupHeadersSwitch(parentOrderID, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL, CONST_BLANK_INT_VAL);
@@ -498,7 +498,7 @@ namespace PelvoRo {
                             AddCustomColumnHeaderRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_COL, Row["Data"].ToString());                                    
                             // for legacy docs where a col header is in the same grp as snippets;
                             // save out the stored col header 
-                            prev_MTSID_ParentID = CheckListReport.CONST_COL;
+                            prevSnipType = CheckListReport.CONST_COL;
                             // the current group marker needs to be set to column because
                             // it will be need to place standard lines inside this header
                             CURR_COLHEADER = masdTblID;
@@ -512,7 +512,7 @@ namespace PelvoRo {
                             #region create files for unmodifiable snips (stand alone + in group)
                             masdTblID = masdTblID + 1;
                             // this is where the regular snippets are created, specifically Groups 
-                            if (prevPosition == (int)Row["Position"] || prev_MTSID_ParentID == CheckListReport.CONST_COL || prev_MTSID_ParentID == CheckListReport.CONST_GROUP) {
+                            if (prevPosition == (int)Row["Position"] || prevSnipType == CheckListReport.CONST_COL || prevSnipType == CheckListReport.CONST_GROUP) {
                                 // Sealed snippets always pass -1 as the floating header, so a
                                 // column header never appears above them on a continued page.
                                 AddCustomStandardLinesRow(masdTblID, (int)Row["MasterDocTSID"], (int)Row["Position"], pGH1, pGH2, pGH3, pGH4, pGH5, pGH6, CURR_COLHEADER, parentOrderID, Row["Name"].ToString(), CheckListReport.CONST_SEALED_SNIP, Row["Data"].ToString(), CONST_BLANK_INT_VAL, (bool)Row["UserCanEdit"]);
@@ -526,7 +526,7 @@ namespace PelvoRo {
                             }
 
                             prevPosition = (int)Row["Position"];
-                            prev_MTSID_ParentID = CONST_SEALED_SNIP;
+                            prevSnipType = CONST_SEALED_SNIP;
                             #endregion
                             break;
 
