@@ -1142,10 +1142,10 @@ namespace PelvoRo {
 
             object myTypeValue = GetCurrentColumnValue("Type");
             string type = myTypeValue.ToString();
-            object tempUpline2 = GetCurrentColumnValue("MTSID_ParentID");
+            object myCurrTempUpline = GetCurrentColumnValue("MTSID_ParentID");
             // These casts expect MTSID_ParentID and floatingColHeader to hold values on both rows;
             // a null value would fail here.
-            int currMTSID_ParentID = (int)tempUpline2;
+            int currMTSID_ParentID = (int)myCurrTempUpline;
 
             object myPrevTempUpline = GetPreviousColumnValue("MTSID_ParentID");
             int prevUplineMTSID = (int)myPrevTempUpline;
@@ -1158,8 +1158,8 @@ namespace PelvoRo {
                 object fcH = GetCurrentColumnValue("floatingColHeader");
                 int currFltColHead = (int)fcH;
 
-                object currcolHeadID = GetPreviousColumnValue("floatingColHeader");
-                int prevFltColHead = (int)currcolHeadID;
+                object prevFcH = GetPreviousColumnValue("floatingColHeader");
+                int prevFltColHead = (int)prevFcH;
 
                 if (currMTSID_ParentID == prevUplineMTSID) {
                     object colHeadID = GetCurrentColumnValue("ColHeaderID");
@@ -1180,8 +1180,8 @@ namespace PelvoRo {
                 }
                 else {
                     bool uplinesSimilar = false;
-                    ArrayList currentColAnchors = MTSIDs_AboveCurrSnip(prevUplineMTSID.ToString());
-                    ArrayList previousColAnchors = MTSIDs_AboveCurrSnip(currMTSID_ParentID.ToString());
+                    ArrayList previousColAnchors = MTSIDs_AboveCurrSnip(prevUplineMTSID.ToString());
+                    ArrayList currentColAnchors = MTSIDs_AboveCurrSnip(currMTSID_ParentID.ToString());
 
                     // setup to compare the two upline ancestors; we know that 
                     // there are no equal cases, but it is important to note
