@@ -1062,8 +1062,8 @@ namespace PelvoRo {
             if (prevMTSID_parentID == "1" || prevMTSID_parentID == "-1") {
                 prevMTSID_parentID = string.Empty;
             }
-            object currMTSID_parentID = GetCurrentColumnValue("MTSID_ParentID");
-            string currMTSID_ParentID = currMTSID_parentID.ToString();
+            object myCurrValue = GetCurrentColumnValue("MTSID_ParentID");
+            string currMTSID_ParentID = myCurrValue.ToString();
             if (currMTSID_ParentID == "1" || currMTSID_ParentID == "-1") {
                 currMTSID_ParentID = string.Empty;
             }
