@@ -1484,14 +1484,14 @@ namespace PelvoRo {
             bool showCheck = (bool)GetCurrentColumnValue("UserCanEdit"); //this is a basic 
             if (showCheck) {
                 object checkboxID = GetCurrentColumnValue(columnName);
-                string gMasterDocTSIDLOne = checkboxID.ToString();
-                if (gMasterDocTSIDLOne != "") {
-                    int gMTSIDL1 = Int32.Parse(gMasterDocTSIDLOne);
-                    if (gMTSIDL1 > CONST_BLANK_INT_VAL) {
+                string indexedValue = checkboxID.ToString();
+                if (indexedValue != "") {
+                    int currMSID = Int32.Parse(indexedValue);
+                    if (currMSID > CONST_BLANK_INT_VAL) {
                         if (isGroupHeader) {      
                             // The GH_L value is a GH_OrderID, so Rows.Find depends on it being the
                             // key of tblGroupHeaders.
-                            DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(gMTSIDL1);
+                            DataRow dr = dsDocs1.tblGroupHeaders.Rows.Find(currMSID);
                             if (dr["MTSID"].ToString() != "") {
                                 // if the row can be found by searching the tblColumnHeaders column MTSID,
                                 // the return false and get out
@@ -1500,7 +1500,7 @@ namespace PelvoRo {
                                     return false;
                                 }
                                 else {
-                                    gMTSIDL1 = (int)dr["MTSID"];
+                                    currMSID = (int)dr["MTSID"];
                                 }
                             }
                             else {
@@ -1518,7 +1518,7 @@ namespace PelvoRo {
                         cb.Width = 20;
                         cb.Left = 0;
                         cb.Top = 0;
-                        cb.Tag = new PictureBoxGroup(gMTSIDL1, true);
+                        cb.Tag = new PictureBoxGroup(currMSID, true);
                         displayCB = true;
                         cb.Padding = new PaddingInfo(0, 0, 2, 3);
                     }
