@@ -71,8 +71,8 @@ namespace PelvoRo {
         /// </summary>
         public ArrayList skippedValues = new ArrayList();
         /// <summary>
-        /// Only ever reset here; nothing in this class counts up, so callers that need the count
-        /// must set it elsewhere.
+        /// xrcb_PreviewClick counts a tick box up when it leaves a line out and down when it takes
+        /// one back in; ResetCheckboxesUnchecked sets it to zero.
         /// </summary>
         private int checkBoxesUnchecked = 0;
         #endregion
@@ -82,8 +82,8 @@ namespace PelvoRo {
         public event CheckListReport.ClickCheckboxEventHandler evCheckboxClick;
 
         /// <summary>
-        /// These events are invoked directly without a null check, so a handler must be attached
-        /// before the matching click can happen.
+        /// evShowAddline, evHideAddline and evSetAddBtn are invoked directly without a null check,
+        /// so a handler must be attached before the matching click can happen.
         /// </summary>
         public event EventHandler evShowAddline;
         public event EventHandler evHideAddline;
@@ -1400,7 +1400,6 @@ namespace PelvoRo {
                         MaxCharCount = (int)drCS["groupID"];
                         evShowAddline(this, null);
                         this.focusedMTID = custMSID;
-                        // highLightSnip is called on this report.
                         highLightSnip();
                     }
                     else {
