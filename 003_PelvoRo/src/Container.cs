@@ -492,7 +492,7 @@ namespace PelvoRo
             theBox.Name = helpFileRef.ToString();
             theBox.Size = new System.Drawing.Size(img.Width, img.Height);
             theBox.Dock = DockStyle.Left;
-            theBox.Image = (Image)img;
+            theBox.Image = img;
             theBox.MouseDown += new MouseEventHandler(pbox_MouseDown);
             theBox.Cursor = Cursors.Hand;
 
