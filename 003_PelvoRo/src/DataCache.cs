@@ -3454,11 +3454,11 @@ namespace PelvoRo
 
             if (File.Exists(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]))
             {
-                XPathDocument doc353 = DecryptFile(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]);
-                XPathNavigator nav353 = doc353.CreateNavigator();
-                XPathExpression exp353 = nav353.Compile("//version");
-                XPathNavigator iterator353 = nav353.SelectSingleNode(exp353);
-                int currentSyncVersion = int.Parse(iterator353.InnerXml);
+                XPathDocument doc = DecryptFile(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]);
+                XPathNavigator nav = doc.CreateNavigator();
+                XPathExpression exp = nav.Compile("//version");
+                XPathNavigator versionNode = nav.SelectSingleNode(exp);
+                int currentSyncVersion = int.Parse(versionNode.InnerXml);
                 try
                 {
                     cacheIsCurrent = LCPws.IsCacheCurrent(currentSyncVersion, myDefaultSettings.webserviceKey);
@@ -3502,11 +3502,11 @@ namespace PelvoRo
         {
             if (File.Exists(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]))
             {
-                XPathDocument doc353 = DecryptFile(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]);
-                XPathNavigator nav353 = doc353.CreateNavigator();
-                XPathExpression exp353 = nav353.Compile("//version");
-                XPathNavigator iterator353 = nav353.SelectSingleNode(exp353);
-                return int.Parse(iterator353.InnerXml);
+                XPathDocument doc = DecryptFile(ConfigurationManager.AppSettings["calsarixDatabaseVersion"]);
+                XPathNavigator nav = doc.CreateNavigator();
+                XPathExpression exp = nav.Compile("//version");
+                XPathNavigator versionNode = nav.SelectSingleNode(exp);
+                return int.Parse(versionNode.InnerXml);
             }
             return 0;
         }
