@@ -1106,13 +1106,13 @@ namespace PelvoRo
                 NameValueCollection nvcFreeBibIDs = new NameValueCollection();
                 if (searchFree)
                 {
-                    XPathNodeIterator iterator9a = null;
+                    XPathNodeIterator iteratorFree = null;
 
-                    iterator9a = navResults.Select("//results[IsFree = 'true']");
-                    while (iterator9a.MoveNext())
+                    iteratorFree = navResults.Select("//results[IsFree = 'true']");
+                    while (iteratorFree.MoveNext())
                     {
                         Guid guidFB = Guid.NewGuid();
-                        XPathNodeIterator anIter = iterator9a.Current.Select("ID");
+                        XPathNodeIterator anIter = iteratorFree.Current.Select("ID");
                         anIter.MoveNext();
                         nvcFreeBibIDs.Add(guidFB.ToString(), anIter.Current.Value);
                     }
@@ -1123,13 +1123,13 @@ namespace PelvoRo
                 NameValueCollection nvcReviewBibIDs = new NameValueCollection();
                 if (searchReview)
                 {
-                    XPathNodeIterator iterator9b = null;
+                    XPathNodeIterator iteratorReview = null;
 
-                    iterator9b = navResults.Select("//results[IsReview = 'true']");
-                    while (iterator9b.MoveNext())
+                    iteratorReview = navResults.Select("//results[IsReview = 'true']");
+                    while (iteratorReview.MoveNext())
                     {
                         Guid guidFB = Guid.NewGuid();
-                        XPathNodeIterator anIter = iterator9b.Current.Select("ID");
+                        XPathNodeIterator anIter = iteratorReview.Current.Select("ID");
                         anIter.MoveNext();
                         nvcReviewBibIDs.Add(guidFB.ToString(), anIter.Current.Value);
                     }
@@ -1140,24 +1140,24 @@ namespace PelvoRo
                 NameValueCollection nvcSortDateBibIDs = new NameValueCollection();
                 if (haveDates)
                 {
-                    XPathNodeIterator iterator9c = null;
+                    XPathNodeIterator iteratorPubDate = null;
 
                     switch (pubSortDate[2])
                     {
                         case 10:
-                            iterator9c = navResults.Select("//results[SortDateNew >= '" + pubSortDate[0].ToString() + "' and SortDateNew <= '" + pubSortDate[1].ToString() + "']");
+                            iteratorPubDate = navResults.Select("//results[SortDateNew >= '" + pubSortDate[0].ToString() + "' and SortDateNew <= '" + pubSortDate[1].ToString() + "']");
                             break;
                         case 20:
-                            iterator9c = navResults.Select("//results[SortDateNew <='" + pubSortDate[1].ToString() + "']");
+                            iteratorPubDate = navResults.Select("//results[SortDateNew <='" + pubSortDate[1].ToString() + "']");
                             break;
                         case 30:
-                            iterator9c = navResults.Select("//results[SortDateNew >= '" + pubSortDate[0].ToString() + "']");
+                            iteratorPubDate = navResults.Select("//results[SortDateNew >= '" + pubSortDate[0].ToString() + "']");
                             break;
                     }
-                    while (iterator9c.MoveNext())
+                    while (iteratorPubDate.MoveNext())
                     {
                         Guid guidPubDate = Guid.NewGuid();
-                        XPathNodeIterator anIter = iterator9c.Current.Select("ID");
+                        XPathNodeIterator anIter = iteratorPubDate.Current.Select("ID");
                         anIter.MoveNext();
                         nvcSortDateBibIDs.Add(guidPubDate.ToString(), anIter.Current.Value);
                     }
@@ -1171,13 +1171,13 @@ namespace PelvoRo
                 NameValueCollection nvcLifeExpBibIDs = new NameValueCollection();
                 if (searchLifeExpectancy)
                 {
-                    XPathNodeIterator iterator9d = null;
+                    XPathNodeIterator iteratorLifeExp = null;
 
-                    iterator9d = navResults.Select("//results[IsLifeExpectancy = 'true']");
-                    while (iterator9d.MoveNext())
+                    iteratorLifeExp = navResults.Select("//results[IsLifeExpectancy = 'true']");
+                    while (iteratorLifeExp.MoveNext())
                     {
                         Guid guidLifeExp = Guid.NewGuid();
-                        XPathNodeIterator anIter = iterator9d.Current.Select("ID");
+                        XPathNodeIterator anIter = iteratorLifeExp.Current.Select("ID");
                         anIter.MoveNext();
                         nvcLifeExpBibIDs.Add(guidLifeExp.ToString(), anIter.Current.Value);
                     }
