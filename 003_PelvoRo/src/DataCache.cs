@@ -1520,8 +1520,8 @@ namespace PelvoRo
 
                     dataRow["Title"] = ProcessFunkyRTF(strBibXMLVar);
 
-                    int strBibTypeID = int.Parse(navBib.SelectSingleNode("//results[ID=" + bibAL[l].ToString() + "]/TypeID").InnerXml);
-                    dataRow["TypeID"] = strBibTypeID;
+                    int bibTypeID = int.Parse(navBib.SelectSingleNode("//results[ID=" + bibAL[l].ToString() + "]/TypeID").InnerXml);
+                    dataRow["TypeID"] = bibTypeID;
 
 
                     strBibXMLVar = navBib.SelectSingleNode("//results[ID=" + bibAL[l].ToString() + "]/Publisher").InnerXml;
@@ -1607,58 +1607,58 @@ namespace PelvoRo
                     if (drBTC.Length > 0 && !notEqual)
                     {
                         int _catID = 0;
-                        string selectString3;
-                        DataRow[] drBTC1 = null;
-                        string selectString9;
-                        DataRow[] drMaster14 = null;
-                        int inc10;
-                        string selectString15;
+                        string selectBibMasterCat;
+                        DataRow[] drBTCMasterCat = null;
+                        string selectMasterGroups;
+                        DataRow[] drMasterGroups = null;
+                        int groupIndex;
+                        string selectGroupChildren;
                         DataRow[] drChild = null;
-                        int inc;
-                        int inc0;
+                        int catMatches;
+                        int catsCompared;
                         int myCatMatches3 = 0;
                         int myTotalcats3 = 0;
                         DataRow dr;
-                        string selectString16;
-                        DataRow[] drBTC2 = null;
-                        int xtempindex1;
+                        string selectNewGroupCats;
+                        DataRow[] drBTCNewGroup = null;
+                        int newCatIndex;
 
 
-                        selectString3 = "BibliographyID = " + bibAL[l].ToString() + " AND MasterCatId = " + (int)drBTC[0]["MasterCatId"] + strChildCatIDs;
-                        drBTC1 = BibsToCats.Select(selectString3, null);
-                        if (drBTC1.Length > 1)
+                        selectBibMasterCat = "BibliographyID = " + bibAL[l].ToString() + " AND MasterCatId = " + (int)drBTC[0]["MasterCatId"] + strChildCatIDs;
+                        drBTCMasterCat = BibsToCats.Select(selectBibMasterCat, null);
+                        if (drBTCMasterCat.Length > 1)
                         {
-                            selectString9 = "TypeID = " + strBibTypeID + " AND MasterCatID = " + (int)drBTC[0]["MasterCatId"];
-                            drMaster14 = MasterGroupCat.Select(selectString9);
+                            selectMasterGroups = "TypeID = " + bibTypeID + " AND MasterCatID = " + (int)drBTC[0]["MasterCatId"];
+                            drMasterGroups = MasterGroupCat.Select(selectMasterGroups);
 
-                            if (drMaster14.Length > 0)
+                            if (drMasterGroups.Length > 0)
                             {
-                                for (inc10 = 0; inc10 < drMaster14.Length; inc10++)
+                                for (groupIndex = 0; groupIndex < drMasterGroups.Length; groupIndex++)
                                 {
                                     if (foundMatch) { break; }
-                                    selectString15 = "mgcID = " + drMaster14[inc10]["ID"];
-                                    drChild = ChildGroupCat.Select(selectString15);
-                                    if (drChild.Length == drBTC1.Length && drChild.Length > 0)
+                                    selectGroupChildren = "mgcID = " + drMasterGroups[groupIndex]["ID"];
+                                    drChild = ChildGroupCat.Select(selectGroupChildren);
+                                    if (drChild.Length == drBTCMasterCat.Length && drChild.Length > 0)
                                     {
-                                        inc = 0;
-                                        inc0 = 0;
+                                        catMatches = 0;
+                                        catsCompared = 0;
                                         myCatMatches3 = 0;
                                         myTotalcats3 = 0;
 
-                                        for (int tempIndex = 0; tempIndex < drBTC1.Length; tempIndex++)
+                                        for (int tempIndex = 0; tempIndex < drBTCMasterCat.Length; tempIndex++)
                                         {
-                                            for (int tempIndex0 = 0; tempIndex0 < drChild.Length; tempIndex0++)
+                                            for (int childIndex = 0; childIndex < drChild.Length; childIndex++)
                                             {
-                                                if ((int)drBTC1[tempIndex]["ChildCatId"] == (int)drChild[tempIndex0]["ChildCatID"])
+                                                if ((int)drBTCMasterCat[tempIndex]["ChildCatId"] == (int)drChild[childIndex]["ChildCatID"])
                                                 {
-                                                    inc++;
+                                                    catMatches++;
                                                 }
                                             }
-                                            inc0++;
+                                            catsCompared++;
 
-                                            if (inc == drBTC1.Length && inc0 == drBTC1.Length)
+                                            if (catMatches == drBTCMasterCat.Length && catsCompared == drBTCMasterCat.Length)
                                             {
-                                                _catID = (int)drMaster14[inc10]["ID"];
+                                                _catID = (int)drMasterGroups[groupIndex]["ID"];
                                                 dataRow["ChildCategoryID"] = _catID;
                                                 foundMatch = true;
                                                 break;
@@ -1666,26 +1666,26 @@ namespace PelvoRo
                                         }
                                     }
                                 } //end catted
-                            } //end drMaster14
+                            } //end drMasterGroups
 
-                            //need to make new gc, loop through drBTC1 and add
+                            //need to make new gc, loop through drBTCMasterCat and add
                             if (!foundMatch)
                             {
                                 myMasterCatID = l + 2;
                                 DataRow drGC = MasterGroupCat.NewRow();
                                 drGC["ID"] = myMasterCatID;
-                                drGC["TypeID"] = strBibTypeID;
+                                drGC["TypeID"] = bibTypeID;
                                 drGC["MasterCatID"] = (int)drBTC[0]["MasterCatId"];
                                 MasterGroupCat.Rows.Add(drGC);
 
-                                selectString16 = "BibliographyID = " + bibAL[l].ToString() + " AND MasterCatId = " + (int)drBTC[0]["MasterCatId"] + strChildCatIDs;
-                                drBTC2 = BibsToCats.Select(selectString16, null);
+                                selectNewGroupCats = "BibliographyID = " + bibAL[l].ToString() + " AND MasterCatId = " + (int)drBTC[0]["MasterCatId"] + strChildCatIDs;
+                                drBTCNewGroup = BibsToCats.Select(selectNewGroupCats, null);
 
-                                for (xtempindex1 = 0; xtempindex1 < drBTC2.Length; xtempindex1++)
+                                for (newCatIndex = 0; newCatIndex < drBTCNewGroup.Length; newCatIndex++)
                                 {
                                     dr = ChildGroupCat.NewRow();
                                     dr["mgcID"] = myMasterCatID;
-                                    dr["ChildCatID"] = (int)drBTC2[xtempindex1]["ChildCatId"];
+                                    dr["ChildCatID"] = (int)drBTCNewGroup[newCatIndex]["ChildCatId"];
 
                                     ChildGroupCat.Rows.Add(dr);
                                 }
