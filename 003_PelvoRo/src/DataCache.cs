@@ -1616,8 +1616,6 @@ namespace PelvoRo
                         DataRow[] drChild = null;
                         int catMatches;
                         int catsCompared;
-                        int myCatMatches3 = 0;
-                        int myTotalcats3 = 0;
                         DataRow dr;
                         string selectNewGroupCats;
                         DataRow[] drBTCNewGroup = null;
@@ -1642,8 +1640,6 @@ namespace PelvoRo
                                     {
                                         catMatches = 0;
                                         catsCompared = 0;
-                                        myCatMatches3 = 0;
-                                        myTotalcats3 = 0;
 
                                         for (int tempIndex = 0; tempIndex < drBTCMasterCat.Length; tempIndex++)
                                         {
