@@ -795,28 +795,28 @@ namespace PelvoRo
 
             DataTable dtOrdered = dt.Clone();  //order dt
 
-            DataRow[] drOosBD = dt.Select(null, "Location ASC");
-            for (int l = 0; l < drOosBD.Length; l++)
+            DataRow[] drByLocation = dt.Select(null, "Location ASC");
+            for (int l = 0; l < drByLocation.Length; l++)
             {
-                DataRow dataRow2 = dtOrdered.NewRow();
-                dataRow2["MasterDocTSID"] = drOosBD[l]["MasterDocTSID"];
-                dataRow2["mDocID"] = drOosBD[l]["mDocID"];
-                dataRow2["ChildDocID"] = drOosBD[l]["ChildDocID"];
+                DataRow orderedRow = dtOrdered.NewRow();
+                orderedRow["MasterDocTSID"] = drByLocation[l]["MasterDocTSID"];
+                orderedRow["mDocID"] = drByLocation[l]["mDocID"];
+                orderedRow["ChildDocID"] = drByLocation[l]["ChildDocID"];
 
-                dataRow2["LayoutOrder"] = drOosBD[l]["LayoutOrder"];
+                orderedRow["LayoutOrder"] = drByLocation[l]["LayoutOrder"];
 
-                dataRow2["Data"] = drOosBD[l]["Data"];
+                orderedRow["Data"] = drByLocation[l]["Data"];
 
-                dataRow2["UserCanEdit"] = drOosBD[l]["UserCanEdit"];
-                dataRow2["Name"] = drOosBD[l]["Name"];
-                dataRow2["ChildDocTSID"] = drOosBD[l]["ChildDocTSID"];
-                dataRow2["Position"] = drOosBD[l]["Position"];
+                orderedRow["UserCanEdit"] = drByLocation[l]["UserCanEdit"];
+                orderedRow["Name"] = drByLocation[l]["Name"];
+                orderedRow["ChildDocTSID"] = drByLocation[l]["ChildDocTSID"];
+                orderedRow["Position"] = drByLocation[l]["Position"];
 
-                dataRow2["Location"] = drOosBD[l]["Location"];
-                dataRow2["groupID"] = drOosBD[l]["groupID"];
-                dataRow2["IsHiddenFromCheckList"] = drOosBD[l]["IsHiddenFromCheckList"];
+                orderedRow["Location"] = drByLocation[l]["Location"];
+                orderedRow["groupID"] = drByLocation[l]["groupID"];
+                orderedRow["IsHiddenFromCheckList"] = drByLocation[l]["IsHiddenFromCheckList"];
 
-                dtOrdered.Rows.Add(dataRow2);
+                dtOrdered.Rows.Add(orderedRow);
             }
 
             return dtOrdered;
