@@ -904,9 +904,9 @@ namespace PelvoRo
 
                 if (BibTypes.Count == 0) { bibTypesEmpty = true; }
 
-                bool typesOrchildCatsExist = false;
+                bool childCatsEmpty = false;
 
-                if (DocChildCategories.Length == 0) { typesOrchildCatsExist = true; }
+                if (DocChildCategories.Length == 0) { childCatsEmpty = true; }
 
 
                 strSearch = strSearch.ToLower();
@@ -916,7 +916,7 @@ namespace PelvoRo
 
                 if (haveMasterCat_LC == true)
                 {
-                    if (typesOrchildCatsExist == true)
+                    if (childCatsEmpty == true)
                     {
                         if (bibTypesEmpty == true)
                         {
@@ -1010,7 +1010,7 @@ namespace PelvoRo
 
                 //child categories
                 NameValueCollection nvcBibChildTypeIDs = new NameValueCollection();
-                if (typesOrchildCatsExist == false)
+                if (childCatsEmpty == false)
                 {
                     string strBibTypeID = string.Empty;
                     for (int i = 0; i < DocChildCategories.Length; i++)
