@@ -1816,7 +1816,7 @@ namespace PelvoRo
         }
         #endregion
 
-        #region AES Encryption/Decryption
+        #region Encryption/Decryption
 
         public static void EncryptFile(string fileName, string strData)
         {
@@ -1928,7 +1928,7 @@ namespace PelvoRo
         {
             byte[] entropyArray = new Byte[] { 0, 0, 0, 0, 0, 0, 0, 0 };
 
-            Byte[] encryptedArray = new Byte[0];
+            Byte[] decryptedArray = new Byte[0];
             if (File.Exists(fileName))
             {
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
@@ -1937,10 +1937,10 @@ namespace PelvoRo
                     fs.Read(fileArray, 0, (int)fs.Length);
 
 
-                    encryptedArray = new Byte[fs.Length];
-                    encryptedArray = ProtectedData.Unprotect(fileArray, entropyArray, DataProtectionScope.LocalMachine);
+                    decryptedArray = new Byte[fs.Length];
+                    decryptedArray = ProtectedData.Unprotect(fileArray, entropyArray, DataProtectionScope.LocalMachine);
                 }
-                MemoryStream decMS = new MemoryStream(encryptedArray);
+                MemoryStream decMS = new MemoryStream(decryptedArray);
                 return decMS;
             }
             else { return null; }
@@ -1950,7 +1950,7 @@ namespace PelvoRo
         {
             byte[] entropyArray = new Byte[] { 0, 0, 0, 0, 0, 0, 0, 0 };
             XPathDocument returnDocument;
-            Byte[] encryptedArray = new Byte[0];
+            Byte[] decryptedArray = new Byte[0];
 
             if (File.Exists(fileName))
             {
@@ -1960,12 +1960,12 @@ namespace PelvoRo
                     fs.Read(fileArray, 0, (int)fs.Length);
 
 
-                    encryptedArray = new Byte[fs.Length];
-                    encryptedArray = ProtectedData.Unprotect(fileArray, entropyArray, DataProtectionScope.LocalMachine);
+                    decryptedArray = new Byte[fs.Length];
+                    decryptedArray = ProtectedData.Unprotect(fileArray, entropyArray, DataProtectionScope.LocalMachine);
                 }
 
 
-                using (MemoryStream decMS = new MemoryStream(encryptedArray))
+                using (MemoryStream decMS = new MemoryStream(decryptedArray))
                 {
                     XPathDocument returnShellDocument = new XPathDocument(decMS);
                     returnDocument = returnShellDocument;
