@@ -1594,8 +1594,8 @@ namespace PelvoRo
 
                         if ((int)drBTCCheck[tempIndex]["MasterCatId"] != myLastCatID)
                         {
-                            dataRow["MasterCategoryID"] =  int.Parse("-1");
-                            dataRow["ChildCategoryID"] = int.Parse("9913188");
+                            dataRow["MasterCategoryID"] =  int.Parse(CommonData.BIB_GENERAL_MASTER_INJURY_KEY);
+                            dataRow["ChildCategoryID"] = int.Parse(CommonData.BIB_GENERAL_CHILD_INJURY_KEY);
                             notEqual = true;
                             break;
                         }
