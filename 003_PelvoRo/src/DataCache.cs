@@ -2988,8 +2988,8 @@ namespace PelvoRo
 
             TableUpdateManager tmTableUpdateManager = new TableUpdateManager();
 
-            bool essentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, 0);
-            bool nonEssentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, 1);
+            bool essentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
+            bool nonEssentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON);
 
             bool reloadNonEssential = false;
 
@@ -2999,22 +2999,22 @@ namespace PelvoRo
             {
                 if (!essentialFilesAreMissing || versionMismatch)
                 {  //gotta reload
-                    _opReturns[3] = processTableVersionsGroup(true, 1, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, 0);
+                    _opReturns[3] = processTableVersionsGroup(true, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
                     if (_opReturns[3] == 1)
                     {
                         reloadNonEssential = true; //flipreload
                     }
                     else { return 4; } //cant operate
                 }
-                _opReturns[0] = processTableVersionsGroup(true, 1, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, 1);
+                _opReturns[0] = processTableVersionsGroup(true, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON);
 
                 //non essential local file behavior 
                 if (!skipNonEssential || versionMismatch)
                 {
                     if (versionMismatch) { reloadNonEssential = true; }
 
-                    _opReturns[1] = processTableVersionsGroup(reloadNonEssential, 1, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, 2);
-                    _opReturns[2] = processTableVersionsGroup(reloadNonEssential, 1, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, 3);
+                    _opReturns[1] = processTableVersionsGroup(reloadNonEssential, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_BIBS);
+                    _opReturns[2] = processTableVersionsGroup(reloadNonEssential, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS);
 
 
                     if ((_opReturns[1] == 4 ||
@@ -3066,18 +3066,18 @@ namespace PelvoRo
             Properties.Settings myDefaultSettings = Properties.Settings.Default;
             DataSet dsGlobal = new DataSet();
 
-            if (Action == 1 || Action == 2)
+            if (Action == CommonData.CONST_ACTION_FILLMAIN || Action == CommonData.CONST_ACTION_FILLTEMP)
             {
                 bool fileExists = File.Exists(ConfigurationManager.AppSettings[requestedTable]);
                 if (fileExists == true && required == false)
                 {
                     if (CompareDataTableVersions(requestedTable, ref LCPws))
                     {
-                        saveDataTableVersion_State(requestedTable, 1);
+                        saveDataTableVersion_State(requestedTable, CommonData.CONST_DATASTATES_CURRENT);
                         return;
                     }
                 }
-                saveDataTableVersion_State(requestedTable, 4);
+                saveDataTableVersion_State(requestedTable, CommonData.CONST_DATASTATES_FILLINGTEMP);
 
                 switch (requestedTable)
                 {
@@ -3159,13 +3159,13 @@ namespace PelvoRo
         {
             lock (tableVersionsLock)
             {
-            if (Action == 1)
+            if (Action == CommonData.CONST_ACTION_FILLMAIN)
             {
                 EncryptFile(ConfigurationManager.AppSettings[requestedTable], remoteDS);
-                saveDataTableVersion_State(requestedTable, 1);
+                saveDataTableVersion_State(requestedTable, CommonData.CONST_DATASTATES_CURRENT);
                 saveAndStamp_SyncAndModifiedDate(requestedTable);
             }
-            if (Action == 2)
+            if (Action == CommonData.CONST_ACTION_FILLTEMP)
             {
                 DataSet _ds = remoteDS;
 
@@ -3175,7 +3175,7 @@ namespace PelvoRo
                 tmpTbl.TableName = requestedTable;
                 tmpDataSet.Tables.Add(tmpTbl);
             }
-            if (Action == 0)
+            if (Action == CommonData.CONST_ACTION_OVERWRITE)
             {
                 if (!tmpDataSet.Tables.Contains(requestedTable)) { return; }
                 DataSet _na = new DataSet();
@@ -3188,7 +3188,7 @@ namespace PelvoRo
                 EncryptFile(ConfigurationManager.AppSettings[requestedTable], _na);
                 tmpDataSet.Tables.Remove(requestedTable);
 
-                saveDataTableVersion_State(requestedTable, 1);
+                saveDataTableVersion_State(requestedTable, CommonData.CONST_DATASTATES_CURRENT);
                 saveAndStamp_SyncAndModifiedDate(requestedTable);
             }
             }
@@ -3206,7 +3206,7 @@ namespace PelvoRo
 
                 tmpRows[0]["versionState"] = versionState;
 
-                if (versionState == 1)
+                if (versionState == CommonData.CONST_DATASTATES_CURRENT)
                     tmpRows[0]["syncVersion"] = GetLocal_DataSyncVersion();
 
                 DataSet tmpDsRecord = new DataSet();
@@ -3414,7 +3414,7 @@ namespace PelvoRo
             {
                 foreach (string s in tmpArrayGroup)
                 {
-                    if (localRow["tableName"].ToString() == s && (int)localRow["versionState"] == 2)
+                    if (localRow["tableName"].ToString() == s && (int)localRow["versionState"] == CommonData.CONST_DATASTATES_OVERWRITING)
                     {
                         versionTableOverwriting = true;
                         break;
