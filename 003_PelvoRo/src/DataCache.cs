@@ -3000,7 +3000,7 @@ namespace PelvoRo
                 if (!essentialFilesAreMissing || versionMismatch)
                 {  //gotta reload
                     _opReturns[3] = processTableVersionsGroup(true, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
-                    if (_opReturns[3] == 1)
+                    if (_opReturns[3] == CommonData.CONST_DATACONNECTION_GOOD)
                     {
                         reloadNonEssential = true; //flipreload
                     }
@@ -3017,8 +3017,8 @@ namespace PelvoRo
                     _opReturns[2] = processTableVersionsGroup(reloadNonEssential, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DOCS);
 
 
-                    if ((_opReturns[1] == 4 ||
-                        _opReturns[2] == 4)
+                    if ((_opReturns[1] == CommonData.CONST_DATACONNECTION_NONE_NOREQUIREDDATA ||
+                        _opReturns[2] == CommonData.CONST_DATACONNECTION_NONE_NOREQUIREDDATA)
                         && reloadNonEssential == true) { return 4; }
                 }
                 return _opReturns[0].Value;
@@ -3039,17 +3039,17 @@ namespace PelvoRo
             catch (Exception)
             {
                 bool localFilesExist = CheckExistanceOfLocalFiles(ref tmArrayList, tableGroupID);
-                if (required && localFilesExist == false) { return 4; }
-                if (required == false && localFilesExist == false) { return 2; }
-                if (localFilesExist) { return 3; }
-                return 4;
+                if (required && localFilesExist == false) { return CommonData.CONST_DATACONNECTION_NONE_NOREQUIREDDATA; }
+                if (required == false && localFilesExist == false) { return CommonData.CONST_DATACONNECTION_NONE_NOLOCALDATA; }
+                if (localFilesExist) { return CommonData.CONST_DATACONNECTION_NONE_WITHLOCALDATA; }
+                return CommonData.CONST_DATACONNECTION_NONE_NOREQUIREDDATA;
             }
 
             foreach (string desiredTable in (string[])tmArrayList[tableGroupID])
             {
                 ManageDataTableVersioning(Action, desiredTable, ref tmpDataSet, ref LCPws, required);
             }
-            return 1;
+            return CommonData.CONST_DATACONNECTION_GOOD;
         }
         public static bool CheckExistanceOfLocalFiles(ref ArrayList tmArrayList, int tableGroupID)
         {
@@ -3484,12 +3484,12 @@ namespace PelvoRo
                 EncryptFile(ConfigurationManager.AppSettings["calsarixDatabaseVersion"], LCPws.Get_calsarixDatabaseVersion(myDefaultSettings.webserviceKey));
             }
 
-            int _returnInt = 2;
+            int _returnInt = CommonData.CONST_DATABASE_VER_OUTDATED;
             
-            if (firstTime) { _returnInt = 0; }
+            if (firstTime) { _returnInt = CommonData.CONST_DATABASE_VER_OFFLINE; }
             else if (cacheIsCurrent == true && firstTime == false)
             {
-                _returnInt = 1;
+                _returnInt = CommonData.CONST_DATABASE_VER_CURRENT;
             }
             return _returnInt;
         }
