@@ -2988,16 +2988,16 @@ namespace PelvoRo
 
             TableUpdateManager tmTableUpdateManager = new TableUpdateManager();
 
-            bool essentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
-            bool nonEssentialFilesAreMissing = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON);
+            bool essentialFilesExist = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
+            bool nonEssentialFilesExist = CheckExistanceOfLocalFiles(ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_COMMON);
 
             bool reloadNonEssential = false;
 
 
             //essential local files behavior
-            if (!essentialFilesAreMissing || !nonEssentialFilesAreMissing || versionMismatch)
+            if (!essentialFilesExist || !nonEssentialFilesExist || versionMismatch)
             {
-                if (!essentialFilesAreMissing || versionMismatch)
+                if (!essentialFilesExist || versionMismatch)
                 {  //gotta reload
                     _opReturns[3] = processTableVersionsGroup(true, CommonData.CONST_ACTION_FILLMAIN, ref tempDataSet, ref tmTableUpdateManager.tmArrayList, TableUpdateManager.CONST_TGROUP_DATAREF);
                     if (_opReturns[3] == CommonData.CONST_DATACONNECTION_GOOD)
