@@ -2830,7 +2830,7 @@ namespace PelvoRo
                     baseColumnFormat = baseColumnFormat.Replace("[%Columns_Complications%]", myDefaultSettings.Columns_CheckList);
                     baseColumnFormat = baseColumnFormat.Replace("[%Columns_PosturalFunctioning%]", myDefaultSettings.Columns_CheckList);
 
-                    string strCheckInstructions = "\\f0\\fs20 Instructions:";
+                    string strCheckInstructions = CommonData.CONST_CHECKLIST_STRKEY_INSTRUCTIONS;
                     if (baseColumnFormat.Contains(strCheckInstructions))
                     {
                         baseColumnFormat = baseColumnFormat.Remove(106); //precalculated to remove instructions wordblock
@@ -2839,16 +2839,16 @@ namespace PelvoRo
 
                     
 
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "li360\\b\\f0\\fs20 Evaluations");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs18 Activities of Daily Living and Instrumental Activities of Daily Living");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Routine Care");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Surgery and Procedural Treatment");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Diagnostic Testing");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Assistive Technology");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Supplies");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Personal Assistance");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs20 Facility-based Living");
-                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, "\\b\\f0\\fs22 Complications");
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_EVAL);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_FUNCTIONAL_ASSIST);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_ROUTINE_CARE);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_SURGERYPROCEDURAL);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_DIAGNOSTIC_TESTING);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_ASSISTIVE_TECHNOLOGY);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_SUPPLIES);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_PERSONAL_ASSISTANCE);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_FACILITY_BASED_LIVING);
+                    baseColumnFormat = ParseCustomCheckListRTFdata(ref baseColumnFormat, CommonData.CONST_CHECKLIST_STRKEY_COMPLICATIONS);
 
                     break;
 
@@ -2884,14 +2884,14 @@ namespace PelvoRo
             PelvoRo.Properties.Settings myDefaultSettings = PelvoRo.Properties.Settings.Default;
             if (columnStyle == (int)ColumnStyles.CheckList)
             {
-                if (baseString.Contains("\\tx10980\\f0\\fs18\\line\\tab\\ul Ind\\ulnone\\tab\\ul Mod Ind\\ulnone\\tab\\ul Supervision") ||
-                    baseString.Contains("\\tx10620\\f0\\fs18\\line\\tab Starting\\tab Ending\\tab Replacement") ||
-                    baseString.Contains("\\tx7560\\f0\\fs18\\line\\tab\\ul Present") ||
-                    baseString.Contains("\\tx5190\\f0\\fs18\\tab Starting \\tab Ending\\par  \\pard\\li360\\tqc\\tx2520\\tqc\\tx3750\\tqc\\tx5190\\tqc\\tx7920\\tab\\ul") ||
-                    baseString.Contains("\\tx3725\\tqc\\tx5165\\f0\\fs18\\tab Starting \\tab Ending") ||
-                    baseString.Contains("\\tx10620\\f0\\fs24   \\fs18\\line\\tab Starting\\tab Ending\\tab Replacement"))
+                if (baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_ADLS) ||
+                    baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_ASSISTIVE_TECHNOLOGY) ||
+                    baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_COMPLICATIONS) ||
+                    baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_FACILITY_BASED_LIVING) ||
+                    baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_PERSONAL_ASSISTANCE) ||
+                    baseString.Contains(CommonData.CONST_CHECKLIST_COLHEADER_SUPPLIES))
                 {        
-                    return baseString.Replace(baseString, @"{\rtf1\ansi\ansicpg1252\deff0\deflang1033{\fonttbl{\f0\fnil Arial Unicode MS;}}  \viewkind4\uc1\pard\li360\f0\fs18\par" + myDefaultSettings.ColHeader_CheckList + "}");
+                    return baseString.Replace(baseString, CommonData.CONST_CHECKLIST_BASE_RTF + myDefaultSettings.ColHeader_CheckList + "}");
                 }
             }
             return baseString;
