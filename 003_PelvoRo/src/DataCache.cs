@@ -1700,7 +1700,6 @@ namespace PelvoRo
 
 
             //return the datatable
-            DataSet ds = new DataSet();
             dataTable.TableName = "Bibs";
             return dataTable;
         }
