@@ -562,19 +562,19 @@ namespace PelvoRo
                     // A fresh DataSet goes in for each table, so results from one table never
                     // carry over into the next.
                     DataSet remoteDS = new DataSet();
-                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, 0, ref remoteDS);
+                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, CommonData.CONST_ACTION_OVERWRITE, ref remoteDS);
                 }
             }
 
-            // Only the values 0, 1 and 2 are handled below. Any other value leaves
+            // Only the three database version states are handled below. Any other value leaves
             // performCacheCheck false, and then only the file-existence check can start a sync.
             int initstate = DataCache.DataBaseSyncState();
 
             bool performCacheCheck = false;
 
-            if (initstate == 0)
+            if (initstate == CommonData.CONST_DATABASE_VER_OFFLINE)
             {
-                // For state 0, missing files end the request here with a plain message. No sync is
+                // When offline, missing files end the request here with a plain message. No sync is
                 // started and the cursor is not reset.
                 if (!DataCache.CheckExistanceOfLocalFiles(ref tManage.tmArrayList, groupID))
                 {
@@ -584,14 +584,14 @@ namespace PelvoRo
                         return false;
                 }
             }
-            else if (initstate == 1)
+            else if (initstate == CommonData.CONST_DATABASE_VER_CURRENT)
             {
-                // For state 1, the version table is compared only when this group is out of date.
-                // State 2 always compares it.
+                // When current, the version table is compared only when this group is out of date.
+                // When outdated, it is always compared.
                 if (DataCache.IsOutOfDateTableGroup(ref tManage.tmArrayList, groupID))
                     performCacheCheck = true;
             }
-            else if (initstate == 2)
+            else if (initstate == CommonData.CONST_DATABASE_VER_OUTDATED)
             {
                 performCacheCheck = true;
             }
@@ -653,7 +653,7 @@ namespace PelvoRo
                 foreach (String tableName in (String[])tManage.tmArrayList[groupID])  //attempt to overwrite locks for each table name
                 {
                     DataSet remoteDS = new DataSet();
-                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, 0, ref remoteDS);
+                    DataCache.AccessDataVersionOptions(ref tManage.dsOverWriteDataSet, tableName, CommonData.CONST_ACTION_OVERWRITE, ref remoteDS);
                 }
             }
         }
@@ -701,7 +701,7 @@ namespace PelvoRo
         /// </summary>
         private int initProcessTableVersionGroup(int groupID)
         {
-            return DataCache.processTableVersionsGroup(true, 2, ref tManage.dsOverWriteDataSet, ref tManage.tmArrayList, groupID);
+            return DataCache.processTableVersionsGroup(true, CommonData.CONST_ACTION_FILLTEMP, ref tManage.dsOverWriteDataSet, ref tManage.tmArrayList, groupID);
         }
 
 
